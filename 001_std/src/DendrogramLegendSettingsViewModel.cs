@@ -1,0 +1,51 @@
+using System;
+using UILib;
+using Core;
+
+/// <summary>
+/// Legend panel for one dendrogram axis; it is always separated and can never be merged, so the
+/// setter ignores any value.
+/// </summary>
+public class DendrogramLegendSettingsViewModel : LegendSettingsViewModel
+{
+    private unsafe std.LegendSettingsNative* _settingsPtr;
+
+    private bool _isHorizontal;
+
+    public override string title
+    {
+        get
+        {
+            // Horizontal layout shows the Y title, otherwise the X title.
+            return UILib.Localized.Get(_isHorizontal ? "String_DendrogramY" : "String_DendrogramX");
+        }
+    }
+    public override bool isSeparated
+    {
+        get
+        {
+            return true;
+        }
+        set { }
+    }
+    public override bool canSeparate
+    {
+        get
+        {
+            return false;
+        }
+    }
+
+    public override unsafe void Unload()
+    {
+        base.Unload();
+        if (_settingsPtr != null)
+        {
+            std.LegendSettingsNative* pDelete = _settingsPtr;
+            if (pDelete != null) Module1.FreeBqdBlock(pDelete, 1);
+            _settingsPtr = null;
+        }
+        // Keeps this object reachable until the native block is freed.
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Windows.Input;
+using UILib.ViewModels;
+
+public partial class SizeEvaluatorViewModel : BaseViewModel
+{
+    /// <summary>
+    /// Native size settings owned by this view model and destroyed in Unload.
+    /// </summary>
+    private unsafe std.BpyHandle* _settingsPtr;
+    private CommandHandler _rcPrev;
+    private CommandHandler _rcNext;
+    private CommandHandler _rcSelectAll;
+    private CommandHandler _rcSelectCategories;
+    private bool _isFocusMode;
+
+    /// <summary>
+    /// Write-only setter with an empty body; the name is still raised on change so bindings
+    /// re-query.
+    /// </summary>
+    public bool isSmallestSizeEnabled
+    {
+        set { }
+    }
+
+    public bool isLargestSizeEnabled
+    {
+        set { }
+    }
+
+    /// <summary>
+    /// Level index 0 is used to mean all levels.
+    /// </summary>
+    public void ExecuteSelectAllCommand(object parameter)
+    {
+        selectedLevelIndex = 0;
+    }
+
+    public ICommand PrevCommand
+    {
+        get
+        {
+            // Commands are created lazily on first access and reused, so bindings always see the
+            // same instance.
+            if (_rcPrev == null)
+                _rcPrev = new CommandHandler(new Action<object>(ExecutePrevCommand), new Func<bool>(CanExecutePrevCommand));
+            return _rcPrev;
+        }
+    }
+
+    public ICommand NextCommand
+    {
+        get
+        {
+            if (_rcNext == null)
+                _rcNext = new CommandHandler(new Action<object>(ExecuteNextCommand), new Func<bool>(CanExecuteNextCommand));
+            return _rcNext;
+        }
+    }
+
+    public ICommand SelectAllCommand
+    {
+        get
+        {
+            if (_rcSelectAll == null)
+                _rcSelectAll = new CommandHandler(new Action<object>(ExecuteSelectAllCommand), (Func<bool>)null);
+            return _rcSelectAll;
+        }
+    }
+
+    public ICommand SelectCategoriesCommand
+    {
+        get
+        {
+            if (_rcSelectCategories == null)
+                _rcSelectCategories = new CommandHandler(new Action<object>(ExecuteSelectCategoriesCommand), (Func<bool>)null);
+            return _rcSelectCategories;
+        }
+    }
+
+    public override void onCorePropertyChanged(int propertyID)
+    {
+        switch (propertyID)
+        {
+            // A level list change replaces the titles and selection together, then refreshes
+            // values that depend on the selected level.
+            case 60:
+                notifyPropertyCollectionWithSelectedIndexChanged("level_titles", "selectedLevelIndex");
+                notifyPropertyChanged("is_multi_selected");
+                notifyPropertyChanged("size");
+                break;
+            // Minimum and maximum are refreshed as a pair because changing one auto flag can alter
+            // both custom bounds.
+            case 134:
+                notifyPropertyChanged("customMinimalValue");
+                notifyPropertyChanged("customMaximalValue");
+                notifyPropertyChanged("isAutoMinimum");
+                break;
+            case 135:
+                notifyPropertyChanged("customMinimalValue");
+                notifyPropertyChanged("customMaximalValue");
+                notifyPropertyChanged("isAutoMaximum");
+                break;
+            case 139:
+                notifyPropertyChanged("text_values_handling_index");
+                break;
+            case 140:
+                notifyPropertyChanged("isSmallestSizeEnabled");
+                notifyPropertyChanged("isLargestSizeEnabled");
+                notifyPropertyChanged("sizingMethodIndex");
+                break;
+            // Any unlisted ID triggers a full refresh of every bound size value, so new IDs are
+            // covered by default at the cost of extra notifications.
+            default:
+                notifyPropertyChanged("size");
+                notifyPropertyChanged("smallestDrawingSize");
+                notifyPropertyChanged("largestDrawingSize");
+                notifyPropertyChanged("customMinimalValue");
+                notifyPropertyChanged("isAutoMinimum");
+                notifyPropertyChanged("customMaximalValue");
+                notifyPropertyChanged("isAutoMaximum");
+                notifyPropertyChanged("isDrawBelowMinimal");
+                notifyPropertyChanged("isDrawAboveMaximal");
+                notifyPropertyCollectionWithSelectedIndexChanged("level_titles", "selectedLevelIndex");
+                notifyPropertyChanged("is_multi_selected");
+                notifyPropertyChanged("PanelType");
+                break;
+        }
+    }
+
+    public override unsafe void Unload()
+    {
+        base.Unload();
+        // Native settings are destroyed once and the pointer nulled so repeated Unload is
+        // harmless.
+        if (_settingsPtr != null)
+        {
+            Module1.DestroyBpy(_settingsPtr, 1u);
+            _settingsPtr = null;
+        }
+    }
+}

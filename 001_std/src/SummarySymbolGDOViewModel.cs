@@ -1,0 +1,58 @@
+using System;
+using System.ComponentModel;
+using UILib;
+using Core;
+
+public class SummarySymbolGDOViewModel : SummaryViewModel
+{
+    private unsafe std.SummarySymbolNative* _settingsPtr;
+    SymbolSettingsViewModel _symbolViewModel;
+
+    // GDOViewModel
+    public override string localized_title
+    {
+        get
+        {
+            return UILib.Localized.Get("String_SummarySymbols");
+        }
+    }
+
+    public override void onCorePropertyChanged(int propertyID)
+    {
+        base.onCorePropertyChanged(propertyID);
+        switch (propertyID)
+        {
+            case 0://SPC_DATA::SYMBOL_SETTINGS
+                // New symbol settings make the cached child stale, so it is unloaded and rebuilt
+                // on the next read.
+                if (_symbolViewModel != null)
+                {
+                    _symbolViewModel.Unload();
+                    _symbolViewModel = null;
+                }
+                raise_PropertyChanged(this, new PropertyChangedEventArgs("symbol_settings"));
+                break;
+            default:
+                break;
+        }
+    }
+
+    public override unsafe void Unload()
+    {
+        base.Unload();
+        if (_settingsPtr != null)
+        {
+            std.SummarySymbolNative* pDelete = _settingsPtr;
+            // Native settings are freed before the child symbol view model, and the pointer is
+            // cleared so this runs once.
+            if (pDelete != null) Module1.DeleteSummarySymbolNative(pDelete, 1);
+            _settingsPtr = null;
+        }
+        if (_symbolViewModel != null)
+        {
+            _symbolViewModel.Unload();
+            _symbolViewModel = null;
+        }
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.ComponentModel;
+using UILib;
+using Core;
+
+public class TitleSettingsViewModel : TextSettingsViewModel
+{
+    /// <summary>
+    /// This handle is separate from the one in the base class, and each is freed by its own Unload.
+    /// </summary>
+    private unsafe std.BhdHandle* _ptr;
+
+    bool _isHorizontalLocationDefault;
+    public bool isHorizontalLocationsSet
+    {
+        get { return _isHorizontalLocationDefault; }
+        set {
+            // Raises the change only when the value actually differs, so bindings do not loop.
+            if (_isHorizontalLocationDefault != value)
+            {
+                _isHorizontalLocationDefault = value;
+                raise_PropertyChanged(this, new PropertyChangedEventArgs("isHorizontalLocationsSet"));
+            }
+            return;
+        }
+    }
+
+    public override unsafe void Unload()
+    {
+        base.Unload();
+        if (_ptr != null)
+        {
+            std.BhdHandle* pDelete = _ptr;
+            if (pDelete != null) Module1.DestroyBhd(pDelete, 1);
+            _ptr = null;
+        }
+        GC.KeepAlive(this);
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
+using System.Runtime.CompilerServices;
+using System.Diagnostics.SymbolStore;
+
+namespace std.ct.__l2
+{
+	/// <summary>
+	/// Opaque 8-byte native value whose fields stay hidden from managed code.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct _Guard_type
+	{
+		private long _storage;
+	}
+}

@@ -1,0 +1,178 @@
+#nullable enable
+
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+using UILib.Common;
+
+namespace UILib.Controls
+{
+    /// <summary>
+    /// Moves an underline element under the selected tab by setting its Margin.Left and Width; it
+    /// is not tied to the visual tree.
+    /// </summary>
+    internal class TabControlAnimator : ContentElement
+    {
+        public static readonly DependencyProperty UnderlineElementProperty
+            = DependencyProperty.Register("UnderlineElement", typeof(FrameworkElement), typeof(TabControlAnimator));
+
+        public static readonly DependencyProperty PanelElementProperty
+            = DependencyProperty.Register("PanelElement", typeof(TabPanel), typeof(TabControlAnimator),
+                new PropertyMetadata((d, e) =>
+                {
+                    (d as TabControlAnimator)?.OnPanelSet(e.NewValue as TabPanel);
+                }));
+
+        public static readonly DependencyProperty SelectedTabProperty
+            = DependencyProperty.Register("SelectedTab", typeof(FrameworkElement), typeof(TabControlAnimator),
+                new PropertyMetadata((d, e) =>
+                {
+                    (d as TabControlAnimator)?.AdjustToItem(e.NewValue as TabItem);
+                }));
+
+        public FrameworkElement UnderlineElement
+        {
+            get => (FrameworkElement)GetValue(UnderlineElementProperty);
+            set => SetValue(UnderlineElementProperty, value);
+        }
+
+        public TabPanel PanelElement
+        {
+            get => (TabPanel)GetValue(PanelElementProperty);
+            set => SetValue(PanelElementProperty, value);
+        }
+
+        public FrameworkElement SelectedTab
+        {
+            get => (FrameworkElement)GetValue(SelectedTabProperty);
+            set => SetValue(SelectedTabProperty, value);
+        }
+
+        private AnimationHelper _animation;
+
+        private double _startLeft = 0;
+        private double _startRight = 0;
+        private double _endLeft = 0;
+        private double _endRight = 0;
+
+        public TabControlAnimator() : base()
+        {
+            // The 0.1 duration is passed as the first argument of AnimationHelper; each tick calls
+            // AdjustProgress with the progress value.
+            _animation = new(0.1, AdjustProgress);
+        }
+
+        private void OnPanelSet(TabPanel? tabPanel)
+        {
+            // The handlers are attached to the panel's parent and never removed.
+            if (tabPanel?.Parent is FrameworkElement fe)
+            {
+                fe.SizeChanged += TabPanel_SizeUpdated;
+                fe.LayoutUpdated += TabPanel_LayoutUpdated;
+            }
+        }
+
+        /// <summary>
+        /// Any layout pass stops a running slide and snaps to the selected tab, keeping the
+        /// underline aligned after tabs move.
+        /// </summary>
+        private void TabPanel_LayoutUpdated(object? sender, EventArgs e)
+        {
+            _animation.Cancel();
+
+            // jump to end
+            var fe = SelectedTab;
+            if (fe == null) return;
+
+            // Positions are measured in the parent's coordinates, the same space AdjustToItem uses
+            // when the underline and tabs share a parent.
+            var pt = fe.TransformToAncestor((Visual)(fe.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            _endLeft = pt.X;
+            _endRight = _endLeft + fe.ActualWidth;
+            AdjustProgress(1);
+        }
+
+        private void TabPanel_SizeUpdated(object sender, SizeChangedEventArgs e)
+        {
+            if (e.WidthChanged) TabPanel_LayoutUpdated(sender, e);
+        }
+
+        private void AdjustToItem(TabItem? newItem)
+        {
+            if (newItem == null) return;
+            var ue = UnderlineElement;
+            if (ue == null) return;
+
+            // When the TabControl is not loaded yet, the slide is skipped and the underline is
+            // placed once loading is done.
+            var tc = VisualHelpes.FindAncestor<TabControl>(newItem);
+            if (tc != null && !tc.IsLoaded)
+            {
+                // if not loaded yet, wait for loading, or new item positions may not be true.
+                tc.Loaded += OnTabCtrlLoaded;
+                return;
+            }
+
+            var pt = ue.TransformToAncestor((Visual)(ue.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            _startLeft = pt.X;
+            _startRight = _startLeft + UnderlineElement.ActualWidth;
+
+            pt = newItem.TransformToAncestor((Visual)(ue.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            _endLeft = pt.X;
+            _endRight = _endLeft + newItem.ActualWidth;
+            _animation.Start();
+        }
+
+        private void OnTabCtrlLoaded(object? sender, RoutedEventArgs e)
+        {
+            // move to first item now.
+            if (sender is TabControl tc)
+            {
+                tc.Loaded -= OnTabCtrlLoaded;
+            }
+
+
+            // The Loaded handler is removed first so it runs once per pending load.
+            var firstItem = (sender as TabControl)!.SelectedItem as TabItem;
+            if (firstItem == null) return;
+
+            var ue = UnderlineElement;
+            var pt = firstItem.TransformToAncestor((Visual)(ue.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            ue.Width = firstItem.ActualWidth;
+            ue.Margin = new Thickness(pt.X, 0, 0, 0);
+        }
+
+        /// <summary>
+        /// The leading edge starts fast and the trailing edge eases in. With p = 0.5 moving right,
+        /// left covers 25% and right covers 75%, so the underline stretches and then shrinks.
+        /// </summary>
+        private void AdjustProgress(double p)
+        {
+            double t1, t2;
+            if (_startLeft < _endLeft)
+            {
+                t1 = p * p;
+                p = 1.0 - p;
+                t2 = 1.0 - (p * p);
+            }
+            else
+            {
+                t2 = p * p;
+                p = 1.0 - p;
+                t1 = 1.0 - (p * p);
+            }
+
+            double left = _startLeft + (_endLeft - _startLeft) * t1;
+            double right = _startRight + (_endRight - _startRight) * t2;
+
+            var ue = UnderlineElement;
+            // Width stays at least 1 so the underline never collapses or goes negative while it
+            // moves.
+            ue.Width = Math.Max(1, right - left);
+            ue.Margin = new Thickness(left, 0, 0, 0);
+        }
+    }
+}

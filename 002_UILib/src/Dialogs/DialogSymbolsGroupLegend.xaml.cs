@@ -1,0 +1,48 @@
+using System.Windows;
+using System.Windows.Controls;
+using UILib.Common;
+using UILib.Inspector.GraphSheet;
+using UILib.ViewModels;
+
+namespace UILib.Dialogs
+{
+	/// <summary>
+	/// Логика взаимодействия для DialogSymbolsGroupLegend.xaml
+	/// </summary>
+	public partial class DialogSymbolsGroupLegend : Window
+	{
+		public DialogSymbolsGroupLegend()
+		{
+			InitializeComponent();
+			DpiAwarenessHelper.Attach(this);
+		}
+
+		/// <summary>
+		/// Does nothing when the DataContext is not an IPanelViewModel.
+		/// </summary>
+		private void RevertLegendTitle_Click(object sender, RoutedEventArgs e)
+		{
+			(this.DataContext as IPanelViewModel)?.ExecuteCommand(InspectorCommands.RevertTitle.Name, null);
+		}
+
+		private void HelpButton_Click(object sender, RoutedEventArgs e)
+		{
+			if (this.DataContext is ICallHelp)
+				(this.DataContext as ICallHelp).CallHelp(0);
+		}
+
+		/// <summary>
+		/// The dialog closes only when the DataContext is an IDialogViewModel. Otherwise OK leaves
+		/// the window open.
+		/// </summary>
+		private void OKButton_Click(object sender, RoutedEventArgs e)
+		{
+			if (this.DataContext is IDialogViewModel)
+			{
+				var dw = this.DataContext as IDialogViewModel;
+				dw.Result = 1; // OK
+				Close();
+			}
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using System.Windows;
+using System.Windows.Controls;
+using UILib.ViewModels;
+using UILib.UserControls;
+namespace UILib.Inspector.GraphSheet
+{
+    public partial class SummaryConnectingLinesGDOInspectorPanel : UserControl
+    {
+        public SummaryConnectingLinesGDOInspectorPanel()
+        {
+            InitializeComponent();
+        }
+    }
+}

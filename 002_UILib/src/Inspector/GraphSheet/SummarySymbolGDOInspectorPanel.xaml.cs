@@ -1,0 +1,15 @@
+using System.Windows;
+using System.Windows.Controls;
+using UILib.ViewModels;
+using UILib.UserControls;
+
+namespace UILib.Inspector.GraphSheet
+{
+    public partial class SummarySymbolGDOInspectorPanel : UserControl
+    {
+        public SummarySymbolGDOInspectorPanel()
+        {
+            InitializeComponent();
+        }
+    }
+}
