@@ -83,9 +83,15 @@ namespace UILib
         /// <summary>
         /// The shared style, template and converter dictionary. It is built once on the first Find,
         /// with the same Lazy semantics as in Localized: one build across threads and a cached
-        /// exception if loading fails.
+        /// exception if loading fails. It is held in a nested class so that the font registry above
+        /// works without loading WPF.
         /// </summary>
-        internal static System.Lazy<global::UILib.Common.XamlResource> _shared = new System.Lazy<global::UILib.Common.XamlResource>(() => new global::UILib.Common.XamlResource(@"pack://application:,,,/UILib;component/Resources.xaml"));
+        internal static System.Lazy<global::UILib.Common.XamlResource> _shared => SharedDictionary._shared;
+
+        private static class SharedDictionary
+        {
+            internal static System.Lazy<global::UILib.Common.XamlResource> _shared = new System.Lazy<global::UILib.Common.XamlResource>(() => new global::UILib.Common.XamlResource(@"pack://application:,,,/UILib;component/Resources.xaml"));
+        }
 
 
 

@@ -30,7 +30,7 @@ namespace UILib.Common
 
         #region Methods
 
-        public AnimationHelper(double duration, Action<double> progress, Action completion)
+        public AnimationHelper(double duration, Action<double> progress, Action completion = null)
         {
             _duration = duration;
             _callback = progress;

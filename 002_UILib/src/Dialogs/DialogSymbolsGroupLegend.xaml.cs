@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using UILib.Common;
+using UILib.Inspector;
 using UILib.Inspector.GraphSheet;
 using UILib.ViewModels;
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using UILib.ViewModels;
-using UILib.UserControls;
 
 namespace UILib.Inspector.GraphSheet
 {

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using UILib.Services;
 
 namespace UILib.Dialogs.FormatGraph.Panels
 {

@@ -1,5 +1,3 @@
-using UILib.Globals.Adapters;
-using UILib.Localization;
 
 namespace UILib.Dialogs.FormatGraph.Panels
 {

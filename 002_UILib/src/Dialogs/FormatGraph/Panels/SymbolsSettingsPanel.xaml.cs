@@ -1,11 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using UILib.BindingClasses;
 using UILib.Dialogs.FormatGraph.Panels;
-using UILib.Services;
-using UILib.UiAction;
-using UILib.Dialogs.Filter;
 using UILib.Controls;
 
 namespace UILib.Dialogs.FormatGraph.Panels
