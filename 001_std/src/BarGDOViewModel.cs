@@ -9,6 +9,11 @@ public class BarGDOViewModel : SummaryViewModel
     BorderSettingsViewModel _borderSettings;
     StrokeSettingsViewModel _baselineStrokeViewModel;
 
+    public override UILib.ViewModels.PanelID PanelType
+    {
+        get { return UILib.ViewModels.PanelID.BarGDO; }
+    }
+
     // GDOViewModel
     public override string localized_title
     {

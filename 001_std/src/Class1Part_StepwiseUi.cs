@@ -125,4 +125,10 @@ internal sealed partial class LevelOrderStepwiseBarVM
     private void execDown(object _) => fire(2);
 
     private void execBottom(object _) => fire(3);
+
+    /// <summary>
+    /// Calls the native callback with the context it was given and the move code.
+    /// </summary>
+    private unsafe void fire(int code) =>
+        ((delegate* unmanaged<IntPtr, int, void>)_callback)(_context, code);
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Input;
 using UILib;
 using UILib.Controls;
 using static NativeMethods;
@@ -13,6 +14,26 @@ internal sealed unsafe class StepwiseIslandHook
     {
         _bar = bar;
         _island = new IntPtr(island);
+    }
+
+    private const int WM_KEYDOWN = 0x0100;
+    private const int VK_TAB = 0x09;
+
+    /// <summary>
+    /// HwndSource hook of the island: Tab and Shift+Tab move through the bar and leave it past
+    /// either end.
+    /// </summary>
+    public IntPtr Hook(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
+    {
+        if (msg == WM_KEYDOWN && (int)wParam == VK_TAB)
+        {
+            var previous = (Keyboard.Modifiers & ModifierKeys.Shift) != 0;
+            if (!_bar.TryMoveTab(previous))
+                LeaveIsland(previous);
+            handled = true;
+        }
+
+        return IntPtr.Zero;
     }
 
     /// <summary>

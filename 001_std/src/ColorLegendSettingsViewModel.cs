@@ -7,6 +7,38 @@ public partial class ColorLegendSettingsViewModel : LegendSettingsViewModel
     /// </summary>
     private unsafe std.BgtHandle* _settingsPtr;
 
+    public unsafe ColorLegendSettingsViewModel(Core.IPropertyChangedSender* eventSource)
+        : base(eventSource)
+    {
+    }
+
+    public override unsafe string variable
+    {
+        get { return Module1.getLegendVariable(getSettings()); }
+    }
+
+    public override unsafe bool isEnabled
+    {
+        get { return Module1.getLegendEnabled(getSettings()); }
+        set { Module1.setLegendEnabled(getSettings(), value); }
+    }
+
+    public override unsafe bool isSeparated
+    {
+        get { return Module1.getLegendSeparated(getSettings()); }
+        set { Module1.setLegendSeparated(getSettings(), value); }
+    }
+
+    public override unsafe bool isAllowed
+    {
+        get { return Module1.isLegendAllowed(getSettings()); }
+    }
+
+    protected override unsafe std.BoiHandle* getLegendViewProperties(std.BoiHandle* viewProperties)
+    {
+        return Module1.getLegendViewProperties(getSettings(), viewProperties);
+    }
+
     public override string title
     {
         get { return Localized.Get("String_Color"); }
@@ -17,7 +49,7 @@ public partial class ColorLegendSettingsViewModel : LegendSettingsViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            Module1.DestructBgt(_settingsPtr, 1u);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
     }

@@ -11,6 +11,11 @@ public class ConfidenceEllipsesGDOViewModel : ConvexHullsGDOViewModel
 
     unsafe Core.IConfidenceEllipsesFigureViewProperties* _settings;
 
+    public override UILib.ViewModels.PanelID PanelType
+    {
+        get { return UILib.ViewModels.PanelID.ConfidenceEllipsesGDO; }
+    }
+
     // GDOViewModel
     public override string localized_title
     {

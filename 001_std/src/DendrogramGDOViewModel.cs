@@ -2,12 +2,21 @@ using System;
 using System.ComponentModel;
 using UILib;
 using Core;
+using UILib.ViewModels;
 
 public partial class DendrogramGDOViewModel : GDOViewModel
 {
     private unsafe std.LegendSettingsNative* _settingsPtr;
     DendrogramViewModel _horizontal;
     DendrogramViewModel _vertical;
+
+    /// <summary>
+    /// Decorations, standalone or no data, as the native settings hold it.
+    /// </summary>
+    public override unsafe PanelID PanelType
+    {
+        get { return Module1.getDendrogramPanelType(_settingsPtr); }
+    }
 
     // GDOViewModel
     public override string localized_title
@@ -41,8 +50,9 @@ public partial class DendrogramGDOViewModel : GDOViewModel
         }
     }
 
-    public bool is_horizontal_exists
+    public unsafe bool is_horizontal_exists
     {
+        get { return Module1.isHorizontalExists(_settingsPtr); }
         set
         {
             // Both setters write the same flag: horizontal true means standalone is not vertical,
@@ -50,12 +60,41 @@ public partial class DendrogramGDOViewModel : GDOViewModel
             standalone_dendrogram.is_standalone_vertical = !(value);
         }
     }
-    public bool is_vertical_exists
+    public unsafe bool is_vertical_exists
     {
+        get { return Module1.isVerticalExists(_settingsPtr); }
         set
         {
             standalone_dendrogram.is_standalone_vertical = value;
         }
+    }
+
+    public DendrogramViewModel horizontal_dendrogram
+    {
+        get { return _horizontal ?? (_horizontal = newDendrogram()); }
+    }
+
+    public DendrogramViewModel vertical_dendrogram
+    {
+        get { return _vertical ?? (_vertical = newDendrogram()); }
+    }
+
+    /// <summary>
+    /// A standalone graph has one dendrogram, held as the horizontal one.
+    /// </summary>
+    public DendrogramViewModel standalone_dendrogram
+    {
+        get { return horizontal_dendrogram; }
+    }
+
+    /// <summary>
+    /// Built without native settings of its own; its legend toggle reaches onDendroPropertyChanged.
+    /// </summary>
+    DendrogramViewModel newDendrogram()
+    {
+        var dendrogram = new DendrogramViewModel();
+        dendrogram.PropertyChanged += onDendroPropertyChanged;
+        return dendrogram;
     }
 
     public override void onCorePropertyChanged(int propertyID)

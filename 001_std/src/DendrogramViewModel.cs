@@ -20,6 +20,16 @@ public class DendrogramViewModel : BaseViewModel
         return _out;
     }
 
+    public unsafe bool is_legend_enabled
+    {
+        get { return Module1.isLegendEnabled(getViewProperties()); }
+    }
+
+    public unsafe bool is_standalone_vertical
+    {
+        set { Module1.setStandaloneVertical(getViewProperties(), value); }
+    }
+
     public override unsafe void Unload()
     {
         // Frees the native block first, then unloads each child view model and clears it so a

@@ -8,6 +8,11 @@ public class ErrorBarGDOViewModel : SummaryViewModel
     private unsafe std.ErrorBarNative* _settingsPtr;
     StrokeSettingsViewModel _strokeSettings;
 
+    public override UILib.ViewModels.PanelID PanelType
+    {
+        get { return UILib.ViewModels.PanelID.ErrorBarGDO; }
+    }
+
     // GDOViewModel
     public override string localized_title
     {
@@ -59,7 +64,7 @@ public class ErrorBarGDOViewModel : SummaryViewModel
         {
             std.ErrorBarNative* pDelete = _settingsPtr;
             // The native settings are deleted first and the stroke child unloaded after.
-            if (pDelete != null) Module1.DeleteErrorBarNative(pDelete, 1);
+            if (pDelete != null) Module1.DeletingDestructor(pDelete, 1);
             _settingsPtr = null;
         }
         if (_strokeSettings != null)

@@ -10,6 +10,11 @@ public class HeatmapGDOViewModel : GDOViewModel
     private LabelsSettingsViewModel _labelsViewModel;
     private int _selectedTabIndex;
 
+    public override UILib.ViewModels.PanelID PanelType
+    {
+        get { return UILib.ViewModels.PanelID.HeatmapGDO; }
+    }
+
     public override string localized_title
     {
         get { return Localized.Get("String_Heatmap"); }
@@ -84,7 +89,7 @@ public class HeatmapGDOViewModel : GDOViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            Module1.DestructBqc(_settingsPtr, 1u);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         if (_labelsViewModel != null)

@@ -8,6 +8,11 @@ public abstract class LegendSettingsViewModel : BaseViewModel
 
     public abstract string title { get; }
 
+    public override UILib.ViewModels.PanelID PanelType
+    {
+        get { return UILib.ViewModels.PanelID.GradientLegend; }
+    }
+
     public abstract string variable { get; }
 
     public abstract bool isEnabled { get; set; }

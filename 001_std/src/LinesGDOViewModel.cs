@@ -5,6 +5,11 @@ public class LinesGDOViewModel : GDOViewModel
     private unsafe std.BqbHandle* _settingsPtr;
     private unsafe std.AztHandle* _colormapViewPropertiesTranslator;
 
+    public override UILib.ViewModels.PanelID PanelType
+    {
+        get { return UILib.ViewModels.PanelID.IndividualLinesFigureSettings; }
+    }
+
     public override string localized_title
     {
         get { return Localized.Get("String_Lines"); }

@@ -262,18 +262,6 @@ internal partial class Module1 {
     return result;
   }
 
-  /// <summary>
-  /// Clears the error bar's contents, then frees it only when bit 0 of flags is set, using the same
-  /// 16-byte rule as the other deleting destructors.
-  /// </summary>
-  internal static unsafe void* DeletingDestructor(std.ErrorBarNative* self, uint flags) {
-    ClearBql(self);
-    if ((flags & 1u) != 0u) {
-      delete((void*)self, 16ul);
-    }
-    return self;
-  }
-
   [System.Runtime.CompilerServices.SpecialName]
   internal static unsafe std.ErrorBarNative* CopyAssign(std.ErrorBarNative* self, std.ErrorBarNative* _Other) {
     wzv((std.bqy*)self);
@@ -425,14 +413,6 @@ internal partial class Module1 {
   internal static unsafe void* PlacementNew(ulong size, void* _Where, bx.__clr_placement_new_t tag) {
     void* result = _Where;
     return result;
-  }
-
-  internal static unsafe void* DeletingDestructor(std.bqc* self, uint flags) {
-    ClearBqc(self);
-    if ((flags & 1u) != 0u) {
-      delete((void*)self, 16ul);
-    }
-    return self;
   }
 
   [System.Runtime.CompilerServices.SpecialName]
@@ -744,29 +724,6 @@ internal partial class Module1 {
     return result;
   }
 
-  /// <summary>
-  /// The handle is cleared before the optional 16-byte free when bit 0 of flags is set.
-  /// </summary>
-  internal static unsafe void* DeletingDestructor(std.BgtHandle* self, uint flags) {
-    ClearBgt(self);
-    if ((flags & 1u) != 0u) {
-      delete((void*)self, 16ul);
-    }
-    return self;
-  }
-
-  /// <summary>
-  /// Same order as the other deleting destructors: clear the contents, then free only when bit 0 is
-  /// set.
-  /// </summary>
-  internal static unsafe void* DeletingDestructor(std.BpzHandle* self, uint flags) {
-    ClearBpz(self);
-    if ((flags & 1u) != 0u) {
-      delete((void*)self, 16ul);
-    }
-    return self;
-  }
-
   internal static unsafe void PropertyChanged(ab.__l2.CqcPropertyHost* self, Core.PropertyID id, void* eventTranslator) {
     GetCoreEventsListener((ChangeHandle*)self).onCorePropertyChanged((int)id, eventTranslator);
     return;
@@ -882,17 +839,6 @@ internal partial class Module1 {
   internal static unsafe void* PlacementNew(ulong size, void* _Where, bs.__clr_placement_new_t tag) {
     void* result = _Where;
     return result;
-  }
-
-  /// <summary>
-  /// Clears the summary line, then frees its 16 bytes only when bit 0 of flags is set.
-  /// </summary>
-  internal static unsafe void* DeletingDestructor(std.SummaryLineNative* self, uint flags) {
-    ClearBqk(self);
-    if ((flags & 1u) != 0u) {
-      delete((void*)self, 16ul);
-    }
-    return self;
   }
 
   [System.Runtime.CompilerServices.SpecialName]
@@ -1035,17 +981,6 @@ internal partial class Module1 {
   internal static unsafe void* PlacementNew(ulong size, void* _Where, ck.__clr_placement_new_t tag) {
     void* result = _Where;
     return result;
-  }
-
-  /// <summary>
-  /// Clears the summary symbol, then frees its 16 bytes only when bit 0 of flags is set.
-  /// </summary>
-  internal static unsafe void* DeletingDestructor(std.SummarySymbolNative* self, uint flags) {
-    ClearBqj(self);
-    if ((flags & 1u) != 0u) {
-      delete((void*)self, 16ul);
-    }
-    return self;
   }
 
   internal static unsafe void Destroy(std.btd* self) {

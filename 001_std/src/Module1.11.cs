@@ -593,40 +593,6 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void* DestructBpv(std.bpv* self, uint flags) {
-        DisposeBpv(self);
-        if ((flags & 1u) != 0u) {
-            delete((void*) self, 16ul);
-        }
-
-        void* result = (void*) self;
-        return result;
-    }
-
-    internal static unsafe void* DestructBte(std.bte* self, uint flags) {
-        DisposeBte(self);
-        if ((flags & 1u) != 0u) {
-            delete((void*) self, 16ul);
-        }
-
-        void* result = (void*) self;
-        return result;
-    }
-
-    /// <summary>
-    /// Disposes the extension holder first, then deletes its 16 bytes only when bit 0 of flags is
-    /// set.
-    /// </summary>
-    internal static unsafe void* DestructBgw(BgwHandle* self, uint flags) {
-        DisposeBgw(self);
-        if ((flags & 1u) != 0u) {
-            delete((void*) self, 16ul);
-        }
-
-        void* result = (void*) self;
-        return result;
-    }
-
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsShapeDrawable(Common.SymbolShape shape) {
         bool result = IsDrawableShape(shape);
@@ -698,10 +664,6 @@ internal partial class Module1 {
 
         bool result = flag != 0;
         return result;
-    }
-
-    internal static unsafe void DisposeBte(std.bte* self) {
-        zop((std.cvw*) self);
     }
 
     [System.Runtime.CompilerServices.SpecialName]

@@ -954,14 +954,6 @@ unsafe partial class Module1
 		return result;
 	}
 
-	internal static void* DeleteBqbBlock(std.bqb* block, uint flags)
-	{
-		ClearBqb(block);
-		if ((flags & 1) != 0)
-			delete(block, 16ul);
-		return block;
-	}
-
 	/// <summary>
 	/// Clears through xac, then copies from _Other through aadn.
 	/// </summary>

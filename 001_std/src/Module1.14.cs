@@ -391,19 +391,6 @@ internal unsafe partial class Module1
         return where;
     }
 
-    internal static void* DestroyBpy(BpyHandle* handle, uint flags)
-    {
-        ResetBpy(handle);
-        if ((flags & 1u) != 0u)
-            delete((void*)handle, 16ul);
-        return (void*)handle;
-    }
-
-    internal static void ResetBpy(BpyHandle* handle)
-    {
-        abiy((DndHandle*)handle);
-    }
-
     internal static BpyHandle* AssignBpy(BpyHandle* target, BpyHandle* other)
     {
         // abiw clears the target before abjc copies other into it.
@@ -813,30 +800,11 @@ internal unsafe partial class Module1
         return where;
     }
 
-    internal static void* DestroyBqg(BqgHandle* handle, uint flags)
-    {
-        ResetBqg(handle);
-        if ((flags & 1u) != 0u)
-            delete((void*)handle, 16ul);
-        return (void*)handle;
-    }
-
-    internal static void ResetBqg(BqgHandle* handle)
-    {
-        abot((DquHandle*)handle);
-    }
-
     internal static BqgHandle* AssignBqg(BqgHandle* target, BqgHandle* other)
     {
         abos((DquHandle*)target);
         aboy((DquHandle*)target, other);
         return target;
-    }
-
-    internal static Core.ITextSettings* GetTextSettings(DquHandle* settings)
-    {
-        // The text settings interface pointer is stored at offset 0 of the settings object.
-        return *(Core.ITextSettings**)settings;
     }
 
     internal static void RaiseDrhPropertyChanged(DrhHandle* handle, Core.PropertyID id, void* eventTranslator)
@@ -961,16 +929,6 @@ internal unsafe partial class Module1
     internal static void* PlacementNew(ulong size, void* where, bw.__clr_placement_new_t tag)
     {
         return where;
-    }
-
-    internal static void* DestroyBhd(BhdHandle* handle, uint flags)
-    {
-        // DestroyLegendNode performs the cleanup. The 16 bytes are deleted only when bit 0 of
-        // flags is set.
-        DestroyLegendNode(handle);
-        if ((flags & 1u) != 0u)
-            delete((void*)handle, 16ul);
-        return (void*)handle;
     }
 
     internal static BqgHandle* CopyBqg(BqgHandle* target, BqgHandle* source)

@@ -866,22 +866,6 @@ internal unsafe partial class Module1
 		UILib.Controls.ColorPicker.ColorDialogRequest -= new EventHandler<System.Windows.Media.Color>(BridgeClr_ColorDialogRequestHandler);
 	}
 
-	/// <summary>
-	/// Follows the scalar-deleting pattern: the storage is always released, and the 16-byte object
-	/// itself is freed only when bit 0 of flags is set. The pointer is returned either way, so the
-	/// caller must not use it after a freeing call.
-	/// </summary>
-	internal static unsafe void* DeleteAzt(std.azt* self, uint flags)
-	{
-		ReleaseAztStorage(self);
-		if ((flags & 1u) != 0u)
-		{
-			delete((void*)self, 16ul);
-		}
-		void* result = (void*)self;
-		return result;
-	}
-
 	internal static unsafe void ThrowBadVariantAccess(std.bad_variant_access* self)
 	{
 		rcd((std.exception*)self);
@@ -944,11 +928,6 @@ internal unsafe partial class Module1
 	{
 		Core.IAvailableFunctionsViewProperties* view = (Core.IAvailableFunctionsViewProperties*)*(long*)pointer;
 		return view;
-	}
-
-	internal static unsafe void ReleaseAztStorage(std.azt* self)
-	{
-		uao((std.bda*)self);
 	}
 
 	internal static unsafe void ReleaseBbp(std.TransformRef* self)

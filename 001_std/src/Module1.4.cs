@@ -73,11 +73,6 @@ internal partial class Module1 {
         return self;
     }
 
-    internal static unsafe beg* GetDataPointer(std.bda* self) {
-        beg* result = *(beg**) self;
-        return result;
-    }
-
     internal static unsafe nlohmann.json_abi_v3_12_0.em.__l2.akv* AsJsonMapNode(std.amd* self) {
         nlohmann.json_abi_v3_12_0.em.__l2.akv* result = (nlohmann.json_abi_v3_12_0.em.__l2.akv*) self;
         return result;

@@ -1184,11 +1184,6 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyLegendNode(BhdHandle* _Struct)
-	{
-		xrb((std.bhr*)_Struct);
-	}
-
 	internal unsafe static BhdHandle* AssignLegendNode(BhdHandle* a, BhdHandle* _Right)
 	{
 		xqw((std.bhr*)a);

@@ -172,26 +172,6 @@ internal partial class Module1
         return result;
     }
 
-    /// <summary>
-    /// Same destroy then optional free pattern as DeleteCbfWithFlag, with ClearBqm releasing the
-    /// contents.
-    /// </summary>
-    internal static unsafe void* DeleteBqmWithFlag(std.BarNative* self, uint flags)
-    {
-        ClearBqm(self);
-        if ((flags & 1u) != 0u)
-        {
-            {
-                delete((void*)self, 16uL);
-            }
-
-        }
-
-        void* result;
-        result = (void*)self;
-        return result;
-    }
-
     internal static unsafe void DisposeBny(std.BnyHandle* self)
     {
         xts((std.CbnBase*)self);
@@ -206,11 +186,6 @@ internal partial class Module1
         xtq((std.CbnBase*)self);
         xua((std.CbnBase*)self, (std.CbnBase*)BnyIdentity(_Right));
         return self;
-    }
-
-    internal static unsafe void DisposeBgw(std.BgwHandle* self)
-    {
-        xtt((std.CboBase*)self);
     }
 
     internal static unsafe std.BgwHandle* AssignBgw(std.BgwHandle* self, std.BgwHandle* _Right)
@@ -1029,11 +1004,6 @@ internal partial class Module1
         void* result;
         result = _Where;
         return result;
-    }
-
-    internal static unsafe void DisposeBpv(std.bpv* self)
-    {
-        yca((std.cgd*)self);
     }
 
     internal static unsafe std.bpv* AssignBpv(std.bpv* self, std.bpv* _Right)

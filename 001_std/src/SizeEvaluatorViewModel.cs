@@ -13,6 +13,28 @@ public partial class SizeEvaluatorViewModel : BaseViewModel
     private CommandHandler _rcSelectAll;
     private CommandHandler _rcSelectCategories;
     private bool _isFocusMode;
+    private int _selectedLevelIndex;
+
+    /// <summary>
+    /// Single, continuous or categorical sizing, as the native settings hold it.
+    /// </summary>
+    public override unsafe PanelID PanelType
+    {
+        get { return Module1.getSizePanelType(_settingsPtr); }
+    }
+
+    public int selectedLevelIndex
+    {
+        get { return _selectedLevelIndex; }
+        set
+        {
+            if (_selectedLevelIndex != value)
+            {
+                _selectedLevelIndex = value;
+                notifyPropertyChanged("selectedLevelIndex");
+            }
+        }
+    }
 
     /// <summary>
     /// Write-only setter with an empty body; the name is still raised on change so bindings
@@ -34,6 +56,34 @@ public partial class SizeEvaluatorViewModel : BaseViewModel
     public void ExecuteSelectAllCommand(object parameter)
     {
         selectedLevelIndex = 0;
+    }
+
+    public void ExecutePrevCommand(object parameter)
+    {
+        selectedLevelIndex--;
+    }
+
+    public bool CanExecutePrevCommand()
+    {
+        return selectedLevelIndex > 0;
+    }
+
+    public void ExecuteNextCommand(object parameter)
+    {
+        selectedLevelIndex++;
+    }
+
+    /// <summary>
+    /// The last entry of the level list has no next one.
+    /// </summary>
+    public unsafe bool CanExecuteNextCommand()
+    {
+        return selectedLevelIndex < Module1.getLevelCount(_settingsPtr) - 1;
+    }
+
+    public unsafe void ExecuteSelectCategoriesCommand(object parameter)
+    {
+        Module1.selectCategories(_settingsPtr);
     }
 
     public ICommand PrevCommand

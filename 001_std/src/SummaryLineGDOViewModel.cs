@@ -8,6 +8,11 @@ public class SummaryLineGDOViewModel : SummaryViewModel
     private unsafe std.SummaryLineNative* _settingsPtr;
     StrokeSettingsViewModel _strokeViewModel;
 
+    public override UILib.ViewModels.PanelID PanelType
+    {
+        get { return UILib.ViewModels.PanelID.SummaryLineGDO; }
+    }
+
     // GDOViewModel
     public override string localized_title
     {
@@ -51,7 +56,7 @@ public class SummaryLineGDOViewModel : SummaryViewModel
             std.SummaryLineNative* pDelete = _settingsPtr;
             // The native block is deleted once and the pointer cleared before the stroke child is
             // unloaded.
-            if (pDelete != null) Module1.DeleteSummaryLineNative(pDelete, 1);
+            if (pDelete != null) Module1.DeletingDestructor(pDelete, 1);
             _settingsPtr = null;
         }
         if (_strokeViewModel != null)

@@ -8,6 +8,11 @@ public class SummarySymbolGDOViewModel : SummaryViewModel
     private unsafe std.SummarySymbolNative* _settingsPtr;
     SymbolSettingsViewModel _symbolViewModel;
 
+    public override UILib.ViewModels.PanelID PanelType
+    {
+        get { return UILib.ViewModels.PanelID.SummarySymbolGDO; }
+    }
+
     // GDOViewModel
     public override string localized_title
     {
@@ -45,7 +50,7 @@ public class SummarySymbolGDOViewModel : SummaryViewModel
             std.SummarySymbolNative* pDelete = _settingsPtr;
             // Native settings are freed before the child symbol view model, and the pointer is
             // cleared so this runs once.
-            if (pDelete != null) Module1.DeleteSummarySymbolNative(pDelete, 1);
+            if (pDelete != null) Module1.DeletingDestructor(pDelete, 1);
             _settingsPtr = null;
         }
         if (_symbolViewModel != null)

@@ -20,6 +20,29 @@ public partial class SymbolsGDOViewModel : GDOViewModel
         get { return Localized.Get("String_Symbols"); }
     }
 
+    public override PanelID PanelType
+    {
+        get { return PanelID.IndividualSymbolsFigureSettings; }
+    }
+
+    /// <summary>
+    /// Built on first read, without native settings of its own.
+    /// </summary>
+    public SizeEvaluatorViewModel sizeEvaluator
+    {
+        get { return _sizeViewModel ?? (_sizeViewModel = new SizeEvaluatorViewModel()); }
+    }
+
+    public unsafe bool is_color_legend_enabled
+    {
+        get { return Module1.isColorLegendEnabled(_settingsPtr); }
+    }
+
+    public unsafe bool is_size_legend_enabled
+    {
+        get { return Module1.isSizeLegendEnabled(_settingsPtr); }
+    }
+
     public int selectedTabIndex
     {
         get { return _selectedTabIndex; }
@@ -37,7 +60,7 @@ public partial class SymbolsGDOViewModel : GDOViewModel
     {
         // Continuous size mode is derived from the size evaluator's panel type, so it must be
         // re-raised whenever that evaluator is replaced.
-        get { return sizeEvaluator.PanelType == PanelID.ContinuousSize; }
+        get { return sizeEvaluator.PanelType == PanelID.ContinuousSizeEvaluator; }
     }
 
     public int selected_legend_index
@@ -145,7 +168,7 @@ public partial class SymbolsGDOViewModel : GDOViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            Module1.DestructBpz(_settingsPtr, 1u);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         if (_sizeViewModel != null)

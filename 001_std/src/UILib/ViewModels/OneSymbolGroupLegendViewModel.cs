@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Common;
 using Core;
-using UILib.Services;
 
 namespace UILib.ViewModels
 {
@@ -10,6 +9,17 @@ namespace UILib.ViewModels
     {
 
         private int _dialogResult;
+
+        public override PanelID PanelType
+        {
+            get { return PanelID.SymbolsGroupLegend; }
+        }
+
+        public unsafe bool is_auto_title
+        {
+            get { return Module1.getTitleAutoDisplay(_settingsPtr); }
+            set { Module1.setTitleAutoDisplay(_settingsPtr, value); }
+        }
 
         public override void onCorePropertyChanged(int propertyID)
         {
@@ -29,7 +39,7 @@ namespace UILib.ViewModels
         {
             switch (name)
             {
-                case "revert_auto_title":
+                case "RevertTitle":
                     // Switches the title back to automatic generation.
                     is_auto_title = true;
                     // Raised explicitly after the assignment, so bindings refresh even when the
@@ -106,6 +116,9 @@ namespace UILib.ViewModels
             return true;
         }
         public virtual void Cleanup()
+        {
+        }
+        public virtual void CallHelp(int helpLink)
         {
         }
         /// <summary>
