@@ -7,34 +7,34 @@ using UILib.ViewModels;
 
 internal unsafe partial class Module1
 {
-    internal static bool isColorLegendEnabled(std.BpzHandle* settings) => *(bool*)settings;
-    internal static bool isSizeLegendEnabled(std.BpzHandle* settings) => *(bool*)settings;
+    internal static bool isColorLegendEnabled(std.BpzHandle* settings) => read<bool>(settings);
+    internal static bool isSizeLegendEnabled(std.BpzHandle* settings) => read<bool>(settings);
 
-    internal static PanelID getSizePanelType(std.BpyHandle* settings) => *(PanelID*)settings;
-    internal static int getLevelCount(std.BpyHandle* settings) => *(int*)settings;
+    internal static PanelID getSizePanelType(std.BpyHandle* settings) => read<PanelID>(settings);
+    internal static int getLevelCount(std.BpyHandle* settings) => read<int>(settings);
     internal static void selectCategories(std.BpyHandle* settings) { }
 
-    internal static PanelID getDendrogramPanelType(std.LegendSettingsNative* settings) => *(PanelID*)settings;
-    internal static bool isHorizontalExists(std.LegendSettingsNative* settings) => *(bool*)settings;
-    internal static bool isVerticalExists(std.LegendSettingsNative* settings) => *(bool*)settings;
+    internal static PanelID getDendrogramPanelType(std.LegendSettingsNative* settings) => read<PanelID>(settings);
+    internal static bool isHorizontalExists(std.LegendSettingsNative* settings) => read<bool>(settings);
+    internal static bool isVerticalExists(std.LegendSettingsNative* settings) => read<bool>(settings);
 
-    internal static bool isLegendEnabled(Core.IDendrogramViewProperties* view) => *(bool*)view;
-    internal static void setStandaloneVertical(Core.IDendrogramViewProperties* view, bool value) => *(bool*)view = value;
+    internal static bool isLegendEnabled(Core.IDendrogramViewProperties* view) => read<bool>(view);
+    internal static void setStandaloneVertical(Core.IDendrogramViewProperties* view, bool value) => write(view, value);
 
     internal static string getLegendVariable(Core.IFigureSettingsViewProperties* settings) =>
-        Marshal.PtrToStringUni(*(IntPtr*)settings);
-    internal static bool getLegendEnabled(Core.IFigureSettingsViewProperties* settings) => *(bool*)settings;
-    internal static void setLegendEnabled(Core.IFigureSettingsViewProperties* settings, bool value) => *(bool*)settings = value;
-    internal static bool getLegendSeparated(Core.IFigureSettingsViewProperties* settings) => *(bool*)settings;
-    internal static void setLegendSeparated(Core.IFigureSettingsViewProperties* settings, bool value) => *(bool*)settings = value;
-    internal static bool isLegendAllowed(Core.IFigureSettingsViewProperties* settings) => *(bool*)settings;
+        Marshal.PtrToStringUni(read<IntPtr>(settings));
+    internal static bool getLegendEnabled(Core.IFigureSettingsViewProperties* settings) => read<bool>(settings);
+    internal static void setLegendEnabled(Core.IFigureSettingsViewProperties* settings, bool value) => write(settings, value);
+    internal static bool getLegendSeparated(Core.IFigureSettingsViewProperties* settings) => read<bool>(settings);
+    internal static void setLegendSeparated(Core.IFigureSettingsViewProperties* settings, bool value) => write(settings, value);
+    internal static bool isLegendAllowed(Core.IFigureSettingsViewProperties* settings) => read<bool>(settings);
 
     internal static std.BoiHandle* getLegendViewProperties(Core.IFigureSettingsViewProperties* settings, std.BoiHandle* result)
     {
-        *(IntPtr*)result = *(IntPtr*)settings;
+        *(IntPtr*)result = read<IntPtr>(settings);
         return result;
     }
 
-    internal static bool getTitleAutoDisplay(Core.IOffsetsSettings* settings) => *(bool*)settings;
-    internal static void setTitleAutoDisplay(Core.IOffsetsSettings* settings, bool value) => *(bool*)settings = value;
+    internal static bool getTitleAutoDisplay(Core.IOffsetsSettings* settings) => read<bool>(settings);
+    internal static void setTitleAutoDisplay(Core.IOffsetsSettings* settings, bool value) => write(settings, value);
 }
