@@ -44,26 +44,26 @@ namespace UILib.Themes
         public static Style GetStyle(DependencyObject d) => (Style)d.GetValue(StyleProperty);
         public static void SetStyle(DependencyObject d, Style value) => d.SetValue(StyleProperty, value);
 
-        // Resource keys of the data sheet panel.
-        public const string dataSheetInpsectorPanelStyleKey = nameof(dataSheetInpsectorPanelStyleKey);
-        public const string dataSheetHeaderTextStyleKey = nameof(dataSheetHeaderTextStyleKey);
-        public const string dataSheetHeaderTextboxStyleKey = nameof(dataSheetHeaderTextboxStyleKey);
-        public const string dataSheetVariableDescriptionStyleKey = nameof(dataSheetVariableDescriptionStyleKey);
+        // Resource keys of the data sheet panel, in Resources.xaml.
+        public const string dataSheetInpsectorPanelStyleKey = "ControlThemeDefault";
+        public const string dataSheetHeaderTextStyleKey = "TextBlockHeaderThemedStyle";
+        public const string dataSheetHeaderTextboxStyleKey = "ControlInteractiveThemedStyle";
+        public const string dataSheetVariableDescriptionStyleKey = "ControlThemeTransparentSelectable";
         public const string dataSheetStandardForegroundBrushKey = nameof(dataSheetStandardForegroundBrushKey);
-        public const string contextMenuStyleKey = nameof(contextMenuStyleKey);
-        public const string separatorStyleKey = nameof(separatorStyleKey);
+        public const string contextMenuStyleKey = "MenuThemeDefault";
+        public const string separatorStyleKey = "SeparatorLineStyle";
         public const string textLink = nameof(textLink);
-        public const string textListItem = nameof(textListItem);
-        public const string intellisenseHintPopupStyleKey = nameof(intellisenseHintPopupStyleKey);
-        public const string intellisenseHelpButtonStyleKey = nameof(intellisenseHelpButtonStyleKey);
-        public const string intellisenseFilterTextBoxStyleKey = nameof(intellisenseFilterTextBoxStyleKey);
-        public const string intellisenseListViewBorderStyleKey = nameof(intellisenseListViewBorderStyleKey);
-        public const string intellisenseListViewStyleKey = nameof(intellisenseListViewStyleKey);
-        public const string intellisenseItemHeaderStyleKey = nameof(intellisenseItemHeaderStyleKey);
-        public const string intellisenseFunctionDocumentBorderStyleKey = nameof(intellisenseFunctionDocumentBorderStyleKey);
-        public const string intellisenseFunctionDocumentBorderTopStyleKey = nameof(intellisenseFunctionDocumentBorderTopStyleKey);
-        public const string intellisenseFunctionDocumentWebView2StyleKey = nameof(intellisenseFunctionDocumentWebView2StyleKey);
-        public const string intellisenseFunctionDocumentWebPreviewImageStyleKey = nameof(intellisenseFunctionDocumentWebPreviewImageStyleKey);
+        public const string textListItem = "ElementThemeDefault";
+        public const string intellisenseHintPopupStyleKey = "BorderThemedStyle";
+        public const string intellisenseHelpButtonStyleKey = "RoundButtonStyle";
+        public const string intellisenseFilterTextBoxStyleKey = "ControlInteractiveThemedStyle";
+        public const string intellisenseListViewBorderStyleKey = "BorderThemedStyle";
+        public const string intellisenseListViewStyleKey = "ControlThemeTransparent";
+        public const string intellisenseItemHeaderStyleKey = "TextBlockHeaderThemedStyle";
+        public const string intellisenseFunctionDocumentBorderStyleKey = "BorderThemedStyle";
+        public const string intellisenseFunctionDocumentBorderTopStyleKey = "BorderSeparatorThemedStyle";
+        public const string intellisenseFunctionDocumentWebView2StyleKey = "ElementThemeDefault";
+        public const string intellisenseFunctionDocumentWebPreviewImageStyleKey = "ElementThemeDefault";
         /// <summary>
         /// Key of a bool resource that enables the copy commands of the focused element.
         /// </summary>
