@@ -453,7 +453,7 @@ namespace UILib.Controls
         #region ListSuggestion
         private void suggestion_Opened(object sender, EventArgs e)
         {
-            suggestion_lb.SelectedItem = 0;
+            suggestion_lb.SelectedIndex = 0;
         }
         /// <summary>
         /// Answers WM_GETDLGCODE (0x87) with DLGC_WANTCHARS (4), so the host window passes
