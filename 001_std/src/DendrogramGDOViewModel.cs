@@ -39,6 +39,7 @@ public partial class DendrogramGDOViewModel : GDOViewModel
     int _selectedTabIndex = 0;
     public int figureSettingsSelectedTabIndex
     {
+        get { return _selectedTabIndex; }
         set
         {
             // Once the index is -1 it never changes again through this setter.

@@ -13,6 +13,14 @@ public class SummaryLineGDOViewModel : SummaryViewModel
         get { return UILib.ViewModels.PanelID.SummaryLineGDO; }
     }
 
+    /// <summary>
+    /// Built on first read, without native settings of its own.
+    /// </summary>
+    public StrokeSettingsViewModel stroke_settings
+    {
+        get { return _strokeViewModel ?? (_strokeViewModel = new StrokeSettingsViewModel()); }
+    }
+
     // GDOViewModel
     public override string localized_title
     {

@@ -13,6 +13,14 @@ public class SummarySymbolGDOViewModel : SummaryViewModel
         get { return UILib.ViewModels.PanelID.SummarySymbolGDO; }
     }
 
+    /// <summary>
+    /// Built on first read, without native settings of its own.
+    /// </summary>
+    public SymbolSettingsViewModel symbol_settings
+    {
+        get { return _symbolViewModel ?? (_symbolViewModel = new SymbolSettingsViewModel()); }
+    }
+
     // GDOViewModel
     public override string localized_title
     {

@@ -33,6 +33,16 @@ public partial class SymbolsGDOViewModel : GDOViewModel
         get { return _sizeViewModel ?? (_sizeViewModel = new SizeEvaluatorViewModel()); }
     }
 
+    public SymbolSettingsViewModel symbol_settings
+    {
+        get { return _symbolViewModel ?? (_symbolViewModel = new SymbolSettingsViewModel()); }
+    }
+
+    public unsafe BaseViewModel size_legend
+    {
+        get { return _sizeLegendViewModel ?? (_sizeLegendViewModel = new SizeLegendSettingsViewModel(null)); }
+    }
+
     public unsafe bool is_color_legend_enabled
     {
         get { return Module1.isColorLegendEnabled(_settingsPtr); }
