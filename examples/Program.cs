@@ -28,6 +28,14 @@ internal static unsafe class Program
         foreach (var family in Fonts.SystemFontFamilies)
             UILib.Resources.FontNameAdd(family.Source);
 
+        // The host's colour dialog answers the pickers' "more colours".
+        ColorPicker.ColorDialogRequest += (sender, color) =>
+        {
+            var dialog = new System.Windows.Forms.ColorDialog { Color = System.Drawing.Color.FromArgb(color.A, color.R, color.G, color.B) };
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                ((ColorPicker)sender).Color = Color.FromArgb(dialog.Color.A, dialog.Color.R, dialog.Color.G, dialog.Color.B);
+        };
+
         _barViewModel = new LevelOrderStepwiseBarVM((IntPtr)(delegate* unmanaged<IntPtr, int, void>)&OnMove, IntPtr.Zero);
         var bar = new LevelOrderStepwiseBar
         {
