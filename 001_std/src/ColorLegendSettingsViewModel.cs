@@ -12,33 +12,6 @@ public partial class ColorLegendSettingsViewModel : LegendSettingsViewModel
     {
     }
 
-    public override unsafe string variable
-    {
-        get { return Module1.getLegendVariable(getSettings()); }
-    }
-
-    public override unsafe bool isEnabled
-    {
-        get { return Module1.getLegendEnabled(getSettings()); }
-        set { Module1.setLegendEnabled(getSettings(), value); }
-    }
-
-    public override unsafe bool isSeparated
-    {
-        get { return Module1.getLegendSeparated(getSettings()); }
-        set { Module1.setLegendSeparated(getSettings(), value); }
-    }
-
-    public override unsafe bool isAllowed
-    {
-        get { return Module1.isLegendAllowed(getSettings()); }
-    }
-
-    protected override unsafe std.BoiHandle* getLegendViewProperties(std.BoiHandle* viewProperties)
-    {
-        return Module1.getLegendViewProperties(getSettings(), viewProperties);
-    }
-
     public override string title
     {
         get { return Localized.Get("String_Color"); }

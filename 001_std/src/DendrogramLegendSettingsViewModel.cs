@@ -17,30 +17,9 @@ public class DendrogramLegendSettingsViewModel : LegendSettingsViewModel
     {
     }
 
-    public override unsafe string variable
-    {
-        get { return Module1.getLegendVariable(getSettings()); }
-    }
-
-    public override unsafe bool isEnabled
-    {
-        get { return Module1.getLegendEnabled(getSettings()); }
-        set { Module1.setLegendEnabled(getSettings(), value); }
-    }
-
-    public override unsafe bool isAllowed
-    {
-        get { return Module1.isLegendAllowed(getSettings()); }
-    }
-
     protected override unsafe Core.IFigureSettingsViewProperties* getSettings()
     {
         return Module1.ReadFigureSettingsViewProperties((std.BreHandle*)_settingsPtr);
-    }
-
-    protected override unsafe std.BoiHandle* getLegendViewProperties(std.BoiHandle* viewProperties)
-    {
-        return Module1.getLegendViewProperties(getSettings(), viewProperties);
     }
 
     public override string title

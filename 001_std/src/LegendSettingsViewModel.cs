@@ -1,6 +1,6 @@
 /// <summary>
-/// Shared base for colour and size legend panels; the derived class supplies native settings and
-/// the inner legend view model.
+/// Shared base for colour and size legend panels; the derived class supplies native settings,
+/// through which the legend's values are read and written, and the inner legend view model.
 /// </summary>
 public abstract class LegendSettingsViewModel : BaseViewModel
 {
@@ -13,17 +13,34 @@ public abstract class LegendSettingsViewModel : BaseViewModel
         get { return UILib.ViewModels.PanelID.GradientLegend; }
     }
 
-    public abstract string variable { get; }
+    public virtual unsafe string variable
+    {
+        get { return Module1.getLegendVariable(getSettings()); }
+    }
 
-    public abstract bool isEnabled { get; set; }
+    public virtual unsafe bool isEnabled
+    {
+        get { return Module1.getLegendEnabled(getSettings()); }
+        set { Module1.setLegendEnabled(getSettings(), value); }
+    }
 
-    public abstract bool isSeparated { get; set; }
+    public virtual unsafe bool isSeparated
+    {
+        get { return Module1.getLegendSeparated(getSettings()); }
+        set { Module1.setLegendSeparated(getSettings(), value); }
+    }
 
-    public abstract bool isAllowed { get; }
+    public virtual unsafe bool isAllowed
+    {
+        get { return Module1.isLegendAllowed(getSettings()); }
+    }
 
     protected abstract unsafe Core.IFigureSettingsViewProperties* getSettings();
 
-    protected abstract unsafe std.BoiHandle* getLegendViewProperties(std.BoiHandle* viewProperties);
+    protected virtual unsafe std.BoiHandle* getLegendViewProperties(std.BoiHandle* viewProperties)
+    {
+        return Module1.getLegendViewProperties(getSettings(), viewProperties);
+    }
 
     public override void onCorePropertyChanged(int propertyID)
     {
