@@ -14,7 +14,7 @@ public class ChangeRoutingTests
     }
 
     [Fact]
-    public void SymbolsLegendTabFollowsTheLegendThatChangedAndSizingRebuildsTheEvaluator()
+    public unsafe void SymbolsLegendTabFollowsTheLegendThatChangedAndSizingRebuildsTheEvaluator()
     {
         var viewModel = new SymbolsGDOViewModel();
         var raised = Record(viewModel);
@@ -32,7 +32,8 @@ public class ChangeRoutingTests
 
         var evaluator = viewModel.sizeEvaluator;
         raised.Clear();
-        viewModel.onCorePropertyChanged(86);
+        // The host's route passes an event translator; it reaches the same handling.
+        viewModel.onCorePropertyChanged(86, null);
         Assert.Equal(new[] { "sizeEvaluator", "is_continuous_size" }, raised);
         Assert.NotSame(evaluator, viewModel.sizeEvaluator);
     }

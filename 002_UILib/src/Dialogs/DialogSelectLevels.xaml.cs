@@ -16,8 +16,9 @@ namespace UILib.Dialogs
 		{
 			InitializeComponent();
 			DpiAwarenessHelper.Attach(this);
-			// Sets the count text right away so it is correct before any command runs.
-			UpdateCheckedItemsCountDescription();
+			// The levels arrive through the DataContext after construction, so the count is taken
+			// once they are shown, before any command runs.
+			Loaded += (sender, e) => UpdateCheckedItemsCountDescription();
 		}
 
 		public static RoutedCommand ChangeCheckCmd = new RoutedCommand();
