@@ -68,61 +68,6 @@ partial class Module1
     {
         DestroySelectionBase((std.SelectionBase*)_Arg);
     }
-    /// <summary>
-    /// Tears down the control behind the native slot. It marks the control, drops its DataContext,
-    /// then frees the handle. variablesControl points to a slot holding the handle address, and a
-    /// zero slot does nothing. The slot itself is not zeroed here, so the caller must not use it
-    /// again after this call.
-    /// </summary>
-    internal static unsafe void BridgeClr_UninstallVariablesControl(void** variablesControl)
-    {
-        var variablesControlHandle = ((VarialesControlHandle*)(*(long*)variablesControl));
-        if (variablesControlHandle != null)
-        {
-            UILib.Controls.VariableAssignmentControl var_variablesControl;
-            if (variablesControlHandle != null)
-            {
-                // The handle is read as an HwndSource handle, and its RootVisual is expected to be
-                // the VariableAssignmentControl. Any other root type throws InvalidCastException
-                // here.
-                var_variablesControl = ((UILib.Controls.VariableAssignmentControl)GetHwndSourceFromHandle((InspectorHandle*)variablesControlHandle).RootVisual);
-            }
-            else
-            {
-                var_variablesControl = null;
-            }
-            var variablesControl2 = (var_variablesControl);
-            if (variablesControl2 != null) 
-            { 
-                // The marker in Tag lets a later look at the control tell that it has already been
-                // uninstalled.
-                variablesControl2.Tag = "0xcdcdcdcd Variables Control Uninstalled";
-                // Clearing DataContext drops the control's bindings to the view model before the
-                // native handle goes away.
-                variablesControl2.DataContext = null;
-            }
-            var any = variablesControlHandle;
-            if (any != null)
-            {
-                // Flag 1 asks for both destruction and deallocation of the 16-byte handle. The
-                // returned pointer is dangling after this call.
-                void* any1 = FreeVariablesControlHandle(any, 1);
-            }
-        }
-    }
-    /// <summary>
-    /// Destroys the handle's contents. Its storage is deleted only when bit 0 of A_0 is set, so
-    /// callers passing 0 keep ownership of the memory. The pointer is returned either way.
-    /// </summary>
-    internal static unsafe void* FreeVariablesControlHandle(VarialesControlHandle* _Ptr, uint A_0)
-    {
-        DestroyVariablesControlHandle(_Ptr);
-        if ((A_0 & 1) != (uint)(0))
-        {
-            delete((void*)_Ptr, 16ul);
-        }
-        return (void*)_Ptr;
-    }
     [System.Security.SecuritySafeCritical]
     internal static unsafe UILib.ViewModels.VariablesControlViewModel GetViewModelFromHandle(ViewModelHandle* self)
     {
@@ -133,38 +78,6 @@ partial class Module1
         // A handle made by AllocateViewModelHandle targets null until SetViewModelInHandle runs,
         // so this may return null.
         var_ = ((UILib.ViewModels.VariablesControlViewModel)g.Target);
-        return var_;
-    }
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ViewModelHandle* SetViewModelInHandle(ViewModelHandle* self, UILib.ViewModels.VariablesControlViewModel t)
-    {
-        ViewModelHandle* var_;
-        // Retargets the existing GCHandle instead of allocating a new one. The slot value stays
-        // the same and no handle leaks.
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self)) ;
-        g.Target = t;
-        var_ = self;
-        return var_;
-    }
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeViewModelHandle(ViewModelHandle* self)
-    {
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self)) ;
-        g.Free();
-        *(long*)self = 0;
-    }
-    [System.Security.SecuritySafeCritical, System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe ViewModelHandle* AllocateViewModelHandle(ViewModelHandle* self)
-    {
-        *(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null)).ToInt64();
-        return self;
-    }
-    [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Windows.Interop.HwndSource GetHwndSourceFromHandle(InspectorHandle* self)
-    {
-        System.Windows.Interop.HwndSource var_;
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self));
-        var_ = ((System.Windows.Interop.HwndSource)g.Target);
         return var_;
     }
     /// <summary>
@@ -178,22 +91,6 @@ partial class Module1
         var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self));
         g.Target = tmp;
         return (InspectorHandle*)self;
-    }
-    [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeHwndSourceHandle(InspectorHandle* self)
-    {
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self)) ;
-        g.Free();
-        *(long*)self = 0;
-    }
-    /// <summary>
-    /// The GCHandle keeps t alive until FreeHwndSourceHandle runs, even when no managed reference
-    /// to it is left.
-    /// </summary>
-    internal static unsafe InspectorHandle* AllocateHwndSourceHandle(InspectorHandle* self, System.Windows.Interop.HwndSource t)
-    {
-        *(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt64();
-        return self;
     }
     [System.Security.SecuritySafeCritical, System.Diagnostics.DebuggerStepThrough]
     internal static unsafe InspectorHandle* AllocateEmptyHwndSourceHandle(InspectorHandle* self)
@@ -251,14 +148,6 @@ partial class Module1
     internal static unsafe void DestroyJsonNodeBuffer(nlohmann.json_abi_v3_12_0.detail.JsonNodeBuffer* _Arg)
     {
         DestroyJsonBuffer((std.JsonBuffer*)_Arg);
-    }
-    [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Windows.Interop.HwndSource ReadHwndSourceHandle(InspectorHandle* self)
-    {
-        System.Windows.Interop.HwndSource var_;
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self));
-        var_ = ((System.Windows.Interop.HwndSource)g.Target);
-        return var_;
     }
     /// <summary>
     /// Orphans outstanding iterators, destroys the elements, and then frees the buffer. Destroying
