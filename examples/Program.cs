@@ -9,8 +9,8 @@ using UILib.ViewModels;
 /// <summary>
 /// Does the native host's part through the bridge's entry points: starts UILib with a culture, a
 /// data folder, the font names and a colour dialog, installs the inspector, the variables control
-/// and the level-order bar into the panels of its window, sends its Edit menu's commands and its
-/// DPI changes, and uninstalls them all on exit.
+/// and the level-order bar into the panels of its window, sends its Edit menu's commands, its
+/// DPI changes and its resizes and moves, and uninstalls them all on exit.
 /// </summary>
 internal static unsafe class Program
 {
@@ -88,6 +88,8 @@ internal static unsafe class Program
             _bar = Module1.BridgeClr_InstallLevelOrderStepwiseBar((WindowHandle*)barHost.Handle, (IntPtr)(delegate* unmanaged<IntPtr, int, void>)&OnMove, IntPtr.Zero);
         };
         form.DpiChanged += (_, e) => Module1.BridgeClr_NotifyInspectorDpiChanged(_inspector, e.DeviceDpiNew);
+        form.ResizeBegin += (_, _) => Module1.BridgeClr_NotifyInspectorResizeMove(_inspector, true);
+        form.ResizeEnd += (_, _) => Module1.BridgeClr_NotifyInspectorResizeMove(_inspector, false);
         form.FormClosing += (_, _) => Uninstall();
         form.FormClosed += (_, _) => app.Shutdown();
         form.Show();
