@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using UILib.Common;
@@ -8,14 +9,16 @@ using UILib.ViewModels;
 
 /// <summary>
 /// Does the native host's part through the bridge's entry points: starts UILib with a culture, a
-/// data folder, the font names and a colour dialog, installs the inspector, the variables control
-/// and the level-order bar into the panels of its window, sends its Edit menu's commands, its
-/// DPI changes and its resizes and moves, and uninstalls them all on exit.
+/// data folder, the font names and a colour dialog, installs two inspectors (a figure's and a data
+/// sheet column's), the variables control and the level-order bar into the panels of its window,
+/// sends its Edit menu's commands, its DPI changes and its resizes and moves, and uninstalls them
+/// all on exit.
 /// </summary>
 internal static unsafe class Program
 {
     private static readonly ListBox _levels = new ListBox { Dock = DockStyle.Top, Height = 100 };
     private static void* _inspector;
+    private static void* _sheetInspector;
     private static void* _variables;
     private static void* _bar;
 
@@ -60,11 +63,13 @@ internal static unsafe class Program
 
         var inspectorHost = new Panel { Dock = DockStyle.Fill };
         var variablesHost = new Panel { Dock = DockStyle.Bottom, Height = 280 };
+        var sheetHost = new Panel { Dock = DockStyle.Right, Width = 320 };
         inspectorHost.Resize += (_, _) => FitChild(inspectorHost);
         variablesHost.Resize += (_, _) => FitChild(variablesHost);
+        sheetHost.Resize += (_, _) => FitChild(sheetHost);
 
         var form = new Form { Text = "UILib example", Width = 960, Height = 720, MainMenuStrip = menu };
-        form.Controls.AddRange(new Control[] { inspectorHost, variablesHost, left, menu });
+        form.Controls.AddRange(new Control[] { inspectorHost, sheetHost, variablesHost, left, menu });
         form.Load += (_, _) =>
         {
             _inspector = Module1.BridgeClr_InstallInspectorPanel((WindowHandle*)inspectorHost.Handle, new SymbolsGDOViewModel());
@@ -83,17 +88,52 @@ internal static unsafe class Program
                     new VariableContainerInfo(1, "Y variables", 1, null, new[] { 1 }, new[] { VariableTypeEnum.Continious }),
                     new VariableContainerInfo(2, "Group by", 1, 1, new int[0], new[] { VariableTypeEnum.Categorical, VariableTypeEnum.Label }),
                 }));
+            _sheetInspector = Module1.BridgeClr_InstallInspectorPanel((WindowHandle*)sheetHost.Handle, NewSheetViewModel());
             FitChild(inspectorHost);
             FitChild(variablesHost);
+            FitChild(sheetHost);
             _bar = Module1.BridgeClr_InstallLevelOrderStepwiseBar((WindowHandle*)barHost.Handle, (IntPtr)(delegate* unmanaged<IntPtr, int, void>)&OnMove, IntPtr.Zero);
         };
-        form.DpiChanged += (_, e) => Module1.BridgeClr_NotifyInspectorDpiChanged(_inspector, e.DeviceDpiNew);
-        form.ResizeBegin += (_, _) => Module1.BridgeClr_NotifyInspectorResizeMove(_inspector, true);
-        form.ResizeEnd += (_, _) => Module1.BridgeClr_NotifyInspectorResizeMove(_inspector, false);
+        form.DpiChanged += (_, e) =>
+        {
+            Module1.BridgeClr_NotifyInspectorDpiChanged(_inspector, e.DeviceDpiNew);
+            Module1.BridgeClr_NotifyInspectorDpiChanged(_sheetInspector, e.DeviceDpiNew);
+        };
+        form.ResizeBegin += (_, _) =>
+        {
+            Module1.BridgeClr_NotifyInspectorResizeMove(_inspector, true);
+            Module1.BridgeClr_NotifyInspectorResizeMove(_sheetInspector, true);
+        };
+        form.ResizeEnd += (_, _) =>
+        {
+            Module1.BridgeClr_NotifyInspectorResizeMove(_inspector, false);
+            Module1.BridgeClr_NotifyInspectorResizeMove(_sheetInspector, false);
+        };
         form.FormClosing += (_, _) => Uninstall();
         form.FormClosed += (_, _) => app.Shutdown();
         form.Show();
         app.Run();
+    }
+
+    /// <summary>
+    /// The data sheet's column "Weight" with no transform yet, the example's variables by their
+    /// column letters, and a few functions with their syntax and a short description each.
+    /// </summary>
+    private static SheetViewModel NewSheetViewModel()
+    {
+        var dataSets = new[] { "Age", "Weight", "Treatment", "Sex", "Patient", "Site" }
+            .Select((title, i) => new DatasetInfoWithKey(title, 0, ((char)('A' + i)).ToString())).ToArray();
+        var functions = new[]
+        {
+            ("ABS", "ABS(x)", "The absolute value of x."),
+            ("LOG", "LOG(x)", "The natural logarithm of x."),
+            ("SQRT", "SQRT(x)", "The square root of x."),
+            ("ROUND", "ROUND(x, digits)", "x rounded to the given number of digits."),
+            ("IF", "IF(condition, then, else)", "then where the condition holds, else otherwise."),
+        };
+        return new SheetViewModel(dataSets[1], "", dataSets,
+            functions.Select(f => new FunctionInfo(f.Item1, f.Item2, false)),
+            key => functions.Where(f => f.Item1 == key).Select(f => $"<html><body><h3>{f.Item2}</h3><p>{f.Item3}</p></body></html>").FirstOrDefault());
     }
 
     /// <summary>
@@ -139,8 +179,9 @@ internal static unsafe class Program
 
     private static void Uninstall()
     {
-        void* inspector = _inspector, variables = _variables;
+        void* inspector = _inspector, sheetInspector = _sheetInspector, variables = _variables;
         Module1.BridgeClr_UninstallInspectorPanel(&inspector);
+        Module1.BridgeClr_UninstallInspectorPanel(&sheetInspector);
         Module1.BridgeClr_UninstallVariablesControl(&variables);
         Module1.BridgeClr_UninstallLevelOrderStepwiseBar(_bar);
         Module1.BridgeClr_Quit();

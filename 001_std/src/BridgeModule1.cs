@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows;
@@ -753,12 +754,42 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Shows an inspector on the view model in a child window of hW. Returns the 8-byte handle
-    /// that the inspector's notifications take and BridgeClr_UninstallInspectorPanel frees.
+    /// that the inspector's notifications take and BridgeClr_UninstallInspectorPanel frees. A
+    /// SheetViewModel is set again through AsyncSetupInspectorDataContext once the panel is laid
+    /// out, so that its transform editor is there when onAttachedAsDataContext runs.
     /// </summary>
     internal static void* BridgeClr_InstallInspectorPanel(WindowHandle* hW, BaseViewModel viewModel)
     {
         var inspectorPanel = new UILib.Inspector.InspectorPanel { DataContext = viewModel };
+        if (viewModel is SheetViewModel sheetViewModel)
+            inspectorPanel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Loaded,
+                () => AsyncSetupInspectorDataContext(inspectorPanel, sheetViewModel));
         return AllocateHwndSourceHandle((InspectorHandle*)NativeMemory.Alloc(8), CreateChildHwndSource(hW, inspectorPanel, WS_CHILD | WS_VISIBLE));
+    }
+
+    /// <summary>
+    /// Attaches the view model to the panel unless the panel already carries the uninstall marker.
+    /// Any exception from the assignment or from onAttachedAsDataContext leaves DataContext null.
+    /// The attribute lets the catch also see corrupted-state exceptions. The method returns 0 on
+    /// every path.
+    /// </summary>
+    [HandleProcessCorruptedStateExceptions]
+    internal static int AsyncSetupInspectorDataContext(UILib.Inspector.InspectorPanel inspector, SheetViewModel context)
+    {
+        // A null Tag passes the check, so a panel that was never tagged is always set up.
+        if (((System.Windows.FrameworkElement)inspector).Tag == null || ((System.Windows.FrameworkElement)inspector).Tag != "0xcdcdcdcd Inspector Uninstalled")
+        {
+            try
+            {
+                ((System.Windows.FrameworkElement)inspector).DataContext = context;
+                context.onAttachedAsDataContext();
+            }
+            catch
+            {
+                ((System.Windows.FrameworkElement)inspector).DataContext = null;
+            }
+        }
+        return 0;
     }
 
     /// <summary>

@@ -320,31 +320,6 @@ internal partial class Module1
 		RaiseLogicError((std.logic_error*)a);
 	}
 
-	/// <summary>
-	/// Attaches the view model to the panel unless the panel already carries the uninstall marker.
-	/// Any exception from the assignment or from onAttachedAsDataContext leaves DataContext null.
-	/// The attribute lets the catch also see corrupted-state exceptions. The method returns 0 on
-	/// every path.
-	/// </summary>
-	[HandleProcessCorruptedStateExceptions]
-	internal static int AsyncSetupInspectorDataContext(UILib.Inspector.InspectorPanel inspector, SheetViewModel context)
-	{
-		// A null Tag passes the check, so a panel that was never tagged is always set up.
-		if (((System.Windows.FrameworkElement)inspector).Tag == null || ((System.Windows.FrameworkElement)inspector).Tag != "0xcdcdcdcd Inspector Uninstalled")
-		{
-			try
-			{
-				((System.Windows.FrameworkElement)inspector).DataContext = context;
-				context.onAttachedAsDataContext();
-			}
-			catch
-			{
-				((System.Windows.FrameworkElement)inspector).DataContext = null;
-			}
-		}
-		return 0;
-	}
-
 	internal unsafe static void DestroyConfig(std.buc* a)
 	{
 		xkj((std.buz*)a);
