@@ -50,7 +50,7 @@ public class SheetViewModel : BaseViewModel, DataSheetInspectorPanel.IVariableTi
             .SelectMany(d => new[] { new Suggestion(SuggetionType.Variable, d.Key, null), new Suggestion(SuggetionType.Title, d.Key, d.Title) })
             .Concat(AvailableFunctionNames.Select(f => new Suggestion(SuggetionType.Function, f.Key, null)))
             .ToList();
-        Context = FormulaEngine.AnalyzeAtCaret(transform, transform.Length, DataSets, AvailableFunctionNames);
+        analyzeAt(transform.Length);
 
         MenuCopyAll = new CommandHandler(_ => Clipboard.SetText(_title), null);
         MenuSendTransform = new CommandHandler(viewer => insertInTransform((viewer as FlowDocumentScrollViewer)?.Selection.Text), null);
@@ -213,20 +213,26 @@ public class SheetViewModel : BaseViewModel, DataSheetInspectorPanel.IVariableTi
 
     public void UpdateData(Paragraph text, TextPointer pointer)
     {
-        keepText(text, pointer);
+        analyzeAt(keepText(text, pointer));
     }
 
     public void RefreshContext(Paragraph text, TextPointer pointer)
     {
-        keepText(text, pointer);
+        analyzeAt(keepText(text, pointer));
     }
 
+    /// <summary>
+    /// Keeps the editor's text and returns the caret's offset in it.
+    /// </summary>
     private int keepText(Paragraph text, TextPointer pointer)
     {
-        _editTransform = new TextRange(text.ContentStart, text.ContentEnd).Text;
-        int caret = TransformEditor.PointerToPosition(text, pointer);
+        Text = text;
+        return TransformEditor.PointerToPosition(text, pointer);
+    }
+
+    private void analyzeAt(int caret)
+    {
         Context = FormulaEngine.AnalyzeAtCaret(_editTransform, caret, DataSets, AvailableFunctionNames);
-        return caret;
     }
 
     /// <summary>
@@ -249,7 +255,7 @@ public class SheetViewModel : BaseViewModel, DataSheetInspectorPanel.IVariableTi
         else if (type == TransformEditor.TransformContext.Type.CloseBracket && caret < _editTransform.Length && _editTransform[caret] == lexema[0])
             inserted = "";
         _editTransform = _editTransform.Insert(caret, inserted);
-        Context = FormulaEngine.AnalyzeAtCaret(_editTransform, newCaret, DataSets, AvailableFunctionNames);
+        analyzeAt(newCaret);
         return newCaret;
     }
 
