@@ -87,4 +87,18 @@ public class ChangeRoutingTests
         viewModel.onCorePropertyChanged(32);
         Assert.Equal(new[] { "text_font_family", "text_font_size", "text_font_flags", "text_font_color", "text_alignment" }, raised);
     }
+
+    [Fact]
+    public void ErrorBarsRaiseTheTypeOrStyleThatChanged()
+    {
+        var viewModel = new ErrorBarGDOViewModel();
+        var raised = Record(viewModel);
+
+        viewModel.onCorePropertyChanged(18);
+        Assert.Contains("error_type", raised);
+
+        raised.Clear();
+        viewModel.onCorePropertyChanged(19);
+        Assert.Contains("error_style", raised);
+    }
 }

@@ -61,6 +61,16 @@ public class DendrogramViewModel : BaseViewModel
             _distanceAxis.Unload();
             _distanceAxis = null;
         }
+        if (_fillViewModel != null)
+        {
+            _fillViewModel.Unload();
+            _fillViewModel = null;
+        }
+        if (_legendViewModel != null)
+        {
+            _legendViewModel.Unload();
+            _legendViewModel = null;
+        }
         GC.KeepAlive(this);
     }
 }

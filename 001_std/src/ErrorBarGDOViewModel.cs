@@ -34,12 +34,14 @@ public class ErrorBarGDOViewModel : SummaryViewModel
                 raise_PropertyChanged(this, new PropertyChangedEventArgs("is_confidence_level_available"));
                 raise_PropertyChanged(this, new PropertyChangedEventArgs("confidence_level"));
                 break;
-            // A type change can alter which styles apply, so only the style is raised.
+            // A type change can alter which styles apply, so the style is raised with the type.
             case 18://ERROR_BAR_SETTINGS::ERROR_TYPE
+                raise_PropertyChanged(this, new PropertyChangedEventArgs("error_type"));
                 raise_PropertyChanged(this, new PropertyChangedEventArgs("error_style"));
                 break;
             // A style change affects the type and whether a confidence level can be set.
             case 19://ERROR_BAR_SETTINGS::ERROR_STYLE
+                raise_PropertyChanged(this, new PropertyChangedEventArgs("error_style"));
                 raise_PropertyChanged(this, new PropertyChangedEventArgs("error_type"));
                 raise_PropertyChanged(this, new PropertyChangedEventArgs("is_confidence_level_available"));
                 break;

@@ -32,6 +32,13 @@ internal partial class Module1 {
         GCHandle sourceHandle = (GCHandle) sourcePtr;
         // The source must hold a live handle; casting a zero slot to GCHandle and reading Target
         // throws.
+        if (*(long*) self != 0) {
+            // A handle that self already holds is pointed at the source's listener, not replaced
+            // and leaked.
+            GCHandle heldHandle = (GCHandle) (IntPtr) (*(long*) self);
+            heldHandle.Target = sourceHandle.Target;
+            return self;
+        }
         IntPtr newHandle = (IntPtr) GCHandle.Alloc(sourceHandle.Target);
         *(long*) self = (long) newHandle.ToPointer();
         return self;

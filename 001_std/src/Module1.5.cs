@@ -396,8 +396,8 @@ partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNaNValue(double _X)
     {
-        // This is true for the categories numbered 0 and below by fpclassify, not only for NaN.
-        return fpclassify(_X) <= 0 ? true : false;
+        // fpclassify numbers NaN as category 2 (FP_NAN).
+        return fpclassify(_X) == 2 ? true : false;
     }
     internal static unsafe ulong* ForwardUlongPointer(ulong* _Arg)
     {
