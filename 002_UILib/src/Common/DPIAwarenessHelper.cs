@@ -130,7 +130,7 @@ namespace UILib.Common
             foreach (FrameworkElement element in _hostsMap.Keys)
             {
                 HwndSource hwndSource = (HwndSource)PresentationSource.FromVisual(element);
-                if (hwndSource.Handle == hwnd) return element;
+                if (hwndSource != null && hwndSource.Handle == hwnd) return element;
             }
 
             return null;
@@ -143,9 +143,12 @@ namespace UILib.Common
             {
                 case WindowMessageCode.WM_DPICHANGED:
                     var host = FindHostByHWND(hwnd);
+                    // A window whose host has left the map, as one unloaded out of its window,
+                    // drops the hook that its Unloaded could not reach.
+                    if (host == null) HwndSource.FromHwnd(hwnd)?.RemoveHook(WindowProc_Hook);
                     // Both DPI values arrive packed in the 16-bit halves of wparam.
-                    double dpiX = (wparam.ToInt32() >> 16); // HIWORD
-                    double dpiY = (wparam.ToInt32() & 0xFFFF); // LOWORD
+                    double dpiX = (wparam.ToInt32() & 0xFFFF); // LOWORD
+                    double dpiY = (wparam.ToInt32() >> 16); // HIWORD
                     UpdateDPI(host, dpiX, dpiY);
                     // handled stays false so WPF still processes the message itself.
                     handled = false;
@@ -162,7 +165,7 @@ namespace UILib.Common
             DpiScale newDpi;
             // The stored scale is the source and the message's scale the target, which is then
             // stored; unknown hosts are skipped.
-            if (_hostsMap.TryGetValue(host, out newDpi))
+            if (host != null && _hostsMap.TryGetValue(host, out newDpi))
             {
                 UpdateHostScaleTransform(host, newDpi, previousDpi);
                 _hostsMap[host] = previousDpi;
@@ -177,7 +180,7 @@ namespace UILib.Common
 
             try
             {
-                var process = System.Diagnostics.Process.GetCurrentProcess();
+                using var process = System.Diagnostics.Process.GetCurrentProcess();
                 if (GetProcessDpiAwareness(process.Handle, ref result) != SUCCSESSFUL_RESULT) throw new Exception("Cannot get the process DPI");
             }
             catch

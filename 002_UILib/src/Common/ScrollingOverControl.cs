@@ -66,6 +66,8 @@ namespace UILib.Common
                 comboBox.IsDropDownOpen = false;
                 comboBox.UpdateLayout();
                 comboBox.IsDropDownOpen = _savedDropDownOpen;
+                // The reopen is done, so the next opening of any combo box is refreshed again.
+                _savedDropDownOpen = false;
             }
         }
 

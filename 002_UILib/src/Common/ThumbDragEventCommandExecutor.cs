@@ -17,9 +17,12 @@ namespace UILib.Common
             // The target must be a FrameworkElement.
             var actionSet = depObj as FrameworkElement;
             // Added without handledEventsToo, so drag events already marked handled below never
-            // reach the command.
+            // reach the command. Each is removed first, so a command set again runs once a drag.
+            actionSet.RemoveHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
+            actionSet.RemoveHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
             actionSet.AddHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
             actionSet.AddHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
+            actionSet.Unloaded -= OnUnloaded;
             actionSet.Unloaded += OnUnloaded;
         }
 
@@ -39,6 +42,16 @@ namespace UILib.Common
             var actionSet = sender as FrameworkElement;
             actionSet.RemoveHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
             actionSet.RemoveHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
+            actionSet.Loaded += OnLoaded;
+        }
+
+        /// <summary>
+        /// An element loaded again gets its drag handlers back.
+        /// </summary>
+        private static void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            ((FrameworkElement)sender).Loaded -= OnLoaded;
+            CommandPropertyChangedCallback((DependencyObject)sender, default);
         }
 
         private static void OnRoutedEvent(object sender, RoutedEventArgs e)

@@ -142,10 +142,11 @@ namespace UILib.Controls
         {
             base.OnApplyTemplate();
             // Template parts are resolved here, so IsExpanded changes before a template is applied
-            // would dereference null fields.
+            // are left until then, when a collapsed control is collapsed.
             _helper = new AnimationHelper(ANIMATION_DURATION, AdjustProgress, OnAnimationEnd);
             _contentContainer = (Template.FindName(CONTENT_CONTAINER_NAME, this) as FrameworkElement)!;
             _transform = (_contentContainer.FindResource(RESOURCE_ROTATE) as RotateTransform)!;
+            if (!IsExpanded) OnExpandedChanged(false);
         }
 
         /// <summary>
@@ -154,6 +155,7 @@ namespace UILib.Controls
         /// </summary>
         private void OnExpandedChanged(bool isExpanded)
         {
+            if (_helper == null) return;
             // Set the animation end conditions
             _angStart = _transform.Angle;
             _angEnd = isExpanded ? MAX_ARROW_ANGLE : MIN_ARROW_ANGLE;

@@ -247,7 +247,7 @@ namespace UILib.Controls
         private void MoreColorsButton_Click(object sender, RoutedEventArgs e)
         {
             main_button.IsChecked = false;
-            if (_otherColorRadio != null)
+            if (ColorDialogRequest != null)
                 ColorDialogRequest.Invoke(this, Color);
         }
 

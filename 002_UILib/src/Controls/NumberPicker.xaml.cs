@@ -210,7 +210,7 @@ namespace UILib.Controls
             if ((val < MinValue || val > MaxValue) && !string.IsNullOrEmpty(OutRangeText))
                 s = OutRangeText;
             else if (NumToStringConverter != null)
-                s = (string)NumToStringConverter.Convert(val, typeof(string), null, System.Globalization.CultureInfo.DefaultThreadCurrentCulture);
+                s = (string)NumToStringConverter.Convert(val, typeof(string), null, System.Globalization.CultureInfo.CurrentCulture);
             else if (!double.IsNaN(val))
                 s = val.ToString(FormatString);
 
@@ -243,14 +243,16 @@ namespace UILib.Controls
             // A FormatString starting with 'P' shows the value times 100, so typed text is read
             // back in the same scale: "25 %" becomes 0.25.
             bool ispercent = FormatString[0] == 'P';
-            // Takes the first number found in the text, so "width 12.5 px" yields 12.5.
-            Regex regex = new Regex(@"[+-]?([0-9]*[.])?[0-9]+");
+            // Takes the first number found in the text, with the culture's decimal separator that
+            // the value is shown with, so "width 12.5 px" yields 12.5.
+            Regex regex = new Regex(@"[+-]?([0-9]*" + Regex.Escape(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) + ")?[0-9]+");
             var m = regex.Match(str);
+            // Text with no number redraws the kept value and leaves it as it is.
             if (m.Success)
             {
-                if (!double.TryParse(m.Value, out val) && str.Length > 0) OnValueChanged(Value);
+                if (!double.TryParse(m.Value, out val) && str.Length > 0) { OnValueChanged(Value); return; }
             }
-            else if (str.Length > 0) OnValueChanged(Value);
+            else if (str.Length > 0) { OnValueChanged(Value); return; }
 
             if (ispercent) val /= 100;
 

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -29,11 +30,13 @@ namespace UILib.Controls
         protected override Size MeasureOverride(Size availableSize)
         {
             // Unbounded height leaves nothing to divide, so each child is measured with unlimited
-            // height.
+            // height, and the panel asks for the children's heights and the gaps between them.
             if (double.IsInfinity(availableSize.Height))
             {
                 foreach (UIElement child in this.InternalChildren)
                     child.Measure(new Size(availableSize.Width, double.PositiveInfinity));
+                availableSize.Height = this.InternalChildren.Cast<UIElement>().Sum(c => c.DesiredSize.Height)
+                    + this.Space * (this.InternalChildren.Count > 0 ? (this.InternalChildren.Count - 1) : 0);
             }
             else
             {
@@ -47,13 +50,14 @@ namespace UILib.Controls
                 foreach (UIElement child in this.InternalChildren)
                 {
                     var relativeHeight = (double?)child.GetValue(RelativeHeightProperty) ?? 1.0;
-                    var childHeight = (availableSize.Height - totalSpace)* (relativeHeight / heights);
+                    var childHeight = Math.Max(0, availableSize.Height - totalSpace)* (relativeHeight / heights);
                     child.Measure(new Size(availableSize.Width, childHeight));
                     currentY += childHeight + this.Space;
                 }
             }
 
-            // The panel always asks for the full size it is offered.
+            // The panel asks for the full size it is offered, or what its children need where the
+            // height is unbounded.
             return new Size(availableSize.Width, availableSize.Height);
         }
 
@@ -71,7 +75,7 @@ namespace UILib.Controls
                 var relativeHeight = (double?) child.GetValue(RelativeHeightProperty) ?? 1.0;
                 // This must match the share computed in MeasureOverride, or children are arranged
                 // at a different height than they were measured with.
-                var childHeight = (finalSize.Height - totalSpace)*(relativeHeight/heights);
+                var childHeight = Math.Max(0, finalSize.Height - totalSpace)*(relativeHeight/heights);
 
                 child.Arrange(new Rect(0.0, currentY, finalSize.Width, childHeight));
 

@@ -19,8 +19,7 @@ namespace UILib.Controls
     {
         #region Dependency Properties
         /// <summary>
-        /// The change callback reaches into the template parts, so they must exist when Text
-        /// changes.
+        /// The change callback updates the template parts that exist when Text changes.
         /// </summary>
         public static readonly DependencyProperty TextProperty = DependencyProperty.Register(
             "Text",
@@ -84,6 +83,8 @@ namespace UILib.Controls
             get { return _autocompleteList; }
             set
             {
+                if (_autocompleteList is INotifyCollectionChanged oldNotifier)
+                    oldNotifier.CollectionChanged -= AutocompleteList_CollectionChanged;
                 _autocompleteList = value;
                 if (_autocompleteList is INotifyCollectionChanged notifier)
                     notifier.CollectionChanged += new NotifyCollectionChangedEventHandler(AutocompleteList_CollectionChanged);
@@ -169,18 +170,18 @@ namespace UILib.Controls
             SearchTextBox ctrl = sender as SearchTextBox;
             if (!string.IsNullOrEmpty((string)e.NewValue))
             {
-                ctrl._clearButton.Visibility = Visibility.Visible;
-                ctrl._searchLabel.Visibility = Visibility.Hidden;
+                if (ctrl._clearButton != null) ctrl._clearButton.Visibility = Visibility.Visible;
+                if (ctrl._searchLabel != null) ctrl._searchLabel.Visibility = Visibility.Hidden;
             }
             else
             {
-                ctrl._clearButton.Visibility = Visibility.Hidden;
-                if (!ctrl._contentViewer.IsKeyboardFocused)
+                if (ctrl._clearButton != null) ctrl._clearButton.Visibility = Visibility.Hidden;
+                if (ctrl._searchLabel != null && ctrl._contentViewer?.IsKeyboardFocused != true)
                     ctrl._searchLabel.Visibility = Visibility.Visible;
             }
             // The inner box is written only when its text differs, avoiding a redundant change
             // there.
-            if (ctrl._contentViewer.Text != (string)e.NewValue)
+            if (ctrl._contentViewer != null && ctrl._contentViewer.Text != (string)e.NewValue)
                 ctrl._contentViewer.Text = (string)e.NewValue;
 
             // Raised with null event arguments, so handlers must not read them.

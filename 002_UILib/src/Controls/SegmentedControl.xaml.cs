@@ -128,6 +128,8 @@ namespace UILib.Controls
                 ContainerGrid.Children.Add(tb);
                 i++;
             }
+            // A selection set before the items is shown on the new buttons.
+            OnSelectionChanged(SelectedItems);
         }
 
         /// <summary>

@@ -114,10 +114,10 @@ namespace UILib.Controls
 
             ShapesContainer.ItemsSource = sShapesInds;
 
-            // Both buttons report -1 when checked, so choosing None or More sets SelectedIndex to
-            // -1.
+            // None reports -1 when checked and More the custom character's index, which turns
+            // IsCustomChar on.
             NoneRB.DataContext = -1;
-            MoreRB.DataContext = -1;
+            MoreRB.DataContext = CustomCharIndex;
         }
 
         private void ToggleButton_CheckedChanged(object sender, RoutedEventArgs e)

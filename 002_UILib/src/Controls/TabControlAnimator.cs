@@ -76,20 +76,21 @@ namespace UILib.Controls
         }
 
         /// <summary>
-        /// Any layout pass stops a running slide and snaps to the selected tab, keeping the
-        /// underline aligned after tabs move.
+        /// A layout pass outside a running slide snaps to the selected tab, keeping the underline
+        /// aligned after tabs move; the slide's own layout passes leave it running.
         /// </summary>
         private void TabPanel_LayoutUpdated(object? sender, EventArgs e)
         {
+            if (_animation.IsAnimating) return;
             _animation.Cancel();
 
             // jump to end
             var fe = SelectedTab;
             if (fe == null) return;
 
-            // Positions are measured in the parent's coordinates, the same space AdjustToItem uses
-            // when the underline and tabs share a parent.
-            var pt = fe.TransformToAncestor((Visual)(fe.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            // Positions are measured in the underline's parent's coordinates, the same space
+            // AdjustToItem uses.
+            var pt = fe.TransformToAncestor((Visual)(UnderlineElement.Parent as FrameworkElement)!).Transform(new Point(0, 0));
             _endLeft = pt.X;
             _endRight = _endLeft + fe.ActualWidth;
             AdjustProgress(1);

@@ -172,8 +172,9 @@ namespace UILib.Controls
 
         private void UserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            // Every DataContext that supports change notification gets the handler added, and none
-            // is ever removed.
+            // The handler moves from the old DataContext to the new one.
+            if (e.OldValue is INotifyPropertyChanged oldViewModel)
+                oldViewModel.PropertyChanged -= TransformEditor_PropertyChanged;
             if (DataContext is INotifyPropertyChanged viewModel)
             {
                 viewModel.PropertyChanged += TransformEditor_PropertyChanged;
@@ -234,8 +235,8 @@ namespace UILib.Controls
                 }
                 initLists();
 
-                // This line runs even when no ancestor panel was found.
-                tr.border_webBrowser.Visibility = System.Windows.Visibility.Collapsed;
+                if (tr != null)
+                    tr.border_webBrowser.Visibility = System.Windows.Visibility.Collapsed;
 
                 PropertyInfo prop = DataContext.GetType().GetProperty(e.PropertyName);
                 if (prop != null)
@@ -282,10 +283,11 @@ namespace UILib.Controls
                                 var prop1 = DataContext.GetType().GetProperty("Suggestions");
                                 if (prop1 != null)
                                 {
-                                    // Items are added without clearing first, so calling this
-                                    // twice adds every suggestion twice.
+                                    // The list is cleared first, so calling this twice lists
+                                    // every suggestion once.
                                     if (prop1.GetValue(DataContext) is System.Collections.Generic.ICollection<Suggestion> tmp)
                                     {
+                                        _suggestion_List.Clear();
                                         foreach (var i in tmp)
                                             _suggestion_List.Add(i);
                                     }
@@ -470,8 +472,12 @@ namespace UILib.Controls
         }
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
+            // Removed first, so a control loaded again keeps one hook.
             if (PresentationSource.FromVisual(this) is HwndSource source)
+            {
+                source.RemoveHook(WndProc);
                 source.AddHook(WndProc);
+            }
         }
 
         /// <summary>
@@ -666,13 +672,12 @@ namespace UILib.Controls
                         suggestion.IsOpen = false;
                         TextPointer caretPos = editor.CaretPosition;
                         Paragraph text = editor.Document.Blocks.FirstBlock as Paragraph;
-                        // Steps back by the length of the typed lexema so that the selected
-                        // suggestion replaces it. This assumes the caret sits at the end of the
-                        // lexema.
-                        int whereStart = PointerToPosition(text, editor.CaretPosition) - lexema.Length;
+                        // Steps back by the caret's place in the lexema so that the selected
+                        // suggestion replaces the whole lexema, wherever the caret sits in it.
+                        int whereStart = PointerToPosition(text, editor.CaretPosition) - viewModel.Context.posInLexema;
                         TextPointer whereStartPtr = PositionToPointer(text, whereStart);
                         if (whereStartPtr != null)
-                            editor.Selection.Select(whereStartPtr, caretPos);
+                            editor.Selection.Select(whereStartPtr, PositionToPointer(text, whereStart + lexema.Length));
                         editor.Selection.Text = "";
 
                         // The view model has to take the edited paragraph before InsertString,

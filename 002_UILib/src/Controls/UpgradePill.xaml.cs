@@ -89,7 +89,7 @@ namespace UILib.Controls
                 // swallowed and the event is still marked handled.
                 if (e.Uri.AbsoluteUri.Length > 0 && (e.Uri.Scheme == Uri.UriSchemeHttps || e.Uri.Scheme == Uri.UriSchemeHttp))
                 {
-                    Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+                    Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri) { UseShellExecute = true });
                 }
             }
             catch

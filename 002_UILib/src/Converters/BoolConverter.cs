@@ -86,7 +86,8 @@ namespace UILib.Converters
             {
                 if (values.Length > 0)
                 {
-                    ret = true;
+                    // OR starts from false and AND from true.
+                    ret = !useOrLogic;
                     foreach (object value in values)
                     {
                         bool boolValue = GetBoolFromObject(value);

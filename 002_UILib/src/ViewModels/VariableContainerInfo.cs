@@ -262,7 +262,8 @@ namespace UILib.ViewModels {
                 else
                     Remove(SelectedVariables[insertIndex], true);
             }
-            AddReplaceItem(ds, insertIndex);
+            // A negative index, a drop past the end, appends.
+            AddReplaceItem(ds, insertIndex < 0 ? null : insertIndex);
             return true;
         }
 

@@ -31,6 +31,8 @@ namespace UILib.Converters.InTableTransform
                 flowDoc.PageHeight = double.NaN;
                 flowDoc.FontFamily = new FontFamily("Arial");
                 flowDoc.FontSize = 11;
+                // A paragraph converted before leaves its old document first.
+                (para.Parent as FlowDocument)?.Blocks.Remove(para);
                 flowDoc.Blocks.Add(para);
                 return flowDoc;
             }
@@ -58,6 +60,10 @@ namespace UILib.Converters.InTableTransform
                         flowDoc.FontSize = dataSheet.FontSize;
                         flowDoc.Background = dataSheet.Background;
                     }
+                    // A paragraph converted before leaves its old document and its old info button.
+                    (para.Parent as FlowDocument)?.Blocks.Remove(para);
+                    if (para.Inlines.LastInline is InlineUIContainer oldInfo && oldInfo.Child is Button)
+                        para.Inlines.Remove(oldInfo);
                     // This copies the document background, which stays unset unless a viewer was
                     // supplied.
                     para.Background = flowDoc.Background;
