@@ -72,8 +72,9 @@ namespace UILib.Common
         {
             if (_storyboard != null)
             {
-                _storyboard.Stop();
+                // Cleared before Stop, so the reverted Progress does not reach the callback.
                 _animating = false;
+                _storyboard.Stop();
             }
         }
 

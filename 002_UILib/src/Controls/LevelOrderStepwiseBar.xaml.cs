@@ -345,6 +345,8 @@ namespace UILib.Controls
                 }
 
                 SetIsCommandAvailable(buttons[index], canExecute[index]);
+                // A segment that becomes available can take the focus that moves off another.
+                if (canExecute[index]) buttons[index].Focusable = true;
             }
 
             if (focusedButton != null && !GetIsCommandAvailable(focusedButton))

@@ -17,12 +17,12 @@ namespace UILib.Controls
         }
 
         /// <summary>
-        /// Reads true while the inline run's text is empty. Setting false shows the separate link
+        /// Reads true while the inline run has text. Setting false shows the separate link
         /// and clears the inline text. Setting true only hides the separate link.
         /// </summary>
         public bool IsInlineLink
         {
-            get { return string.IsNullOrEmpty(_inlineHyperlink.Text); }
+            get { return !string.IsNullOrEmpty(_inlineHyperlink.Text); }
             set { if (value) _separateHyperlink.Visibility = Visibility.Collapsed; else
                 {
                     _separateHyperlink.Visibility = Visibility.Visible; _inlineHyperlink.Text = string.Empty;

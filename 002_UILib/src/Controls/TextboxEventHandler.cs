@@ -57,9 +57,8 @@ namespace UILib.Controls
 
         private static void HandleLostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-            // The property and binding are looked up on e.Source, the element that raised the
-            // event.
-            UpdateBindingSource(e.Source);
+            // The property and binding are looked up on sender, the element they are attached to.
+            UpdateBindingSource(sender);
         }
 
         // on KeyDown - if Enter is pressed then Update binding source
@@ -68,7 +67,7 @@ namespace UILib.Controls
             switch (e.Key)
             {
                 case Key.Return:
-                    UpdateBindingSource(e.Source);
+                    UpdateBindingSource(sender);
                     // Marking Enter handled stops it from reaching controls such as a default
                     // button or an AcceptsReturn box.
                     e.Handled = true;

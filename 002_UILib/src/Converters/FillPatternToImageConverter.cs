@@ -47,28 +47,31 @@ namespace UILib.Converters
 
                 // Index 0 and any unknown index map to Sphere, which is drawn as a plain fill in
                 // the background colour rather than as a hatch.
+                // Each brush and the pen are disposed once drawn with.
                 if (style == System.Drawing.Drawing2D.HatchStyle.Sphere)
                 {
-                    g.FillRectangle(new SolidBrush(_backColor), _previewRectangle);
+                    using (var brush = new SolidBrush(_backColor))
+                        g.FillRectangle(brush, _previewRectangle);
                 }
                 else
                 {
                     // Draw in reverse when using an open pattern.
                     if (patternIndex == 16) // Open - horizontal soldier course
-                        g.FillRectangle(new System.Drawing.Drawing2D.HatchBrush(style,
+                        using (var brush = new System.Drawing.Drawing2D.HatchBrush(style,
                             _backColor,
-                            _patternColor),
-                            _previewRectangle);
+                            _patternColor))
+                            g.FillRectangle(brush, _previewRectangle);
                     else
-                        g.FillRectangle(new System.Drawing.Drawing2D.HatchBrush(style,
+                        using (var brush = new System.Drawing.Drawing2D.HatchBrush(style,
                             _patternColor,
-                            _backColor),
-                            _previewRectangle);
+                            _backColor))
+                            g.FillRectangle(brush, _previewRectangle);
                 }
 
                 // A 1px pen draws one pixel past the given size on the right and bottom, so
                 // Width-1 and Height-1 keep the border inside the bitmap.
-                g.DrawRectangle(new Pen(Color.Black, 1.0f), 0, 0, _previewRectangle.Width - 1, _previewRectangle.Height - 1);
+                using (var pen = new Pen(Color.Black, 1.0f))
+                    g.DrawRectangle(pen, 0, 0, _previewRectangle.Width - 1, _previewRectangle.Height - 1);
             }
 
             return BitmapToImageSource(_bitmap);

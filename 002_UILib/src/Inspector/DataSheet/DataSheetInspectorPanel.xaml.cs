@@ -148,6 +148,11 @@ namespace UILib.Inspector.DataSheet
             this.InitializeWebView2();
         }
 
+        /// <summary>
+        /// The InspectorPanel whose resize events this panel follows while it is loaded.
+        /// </summary>
+        private InspectorPanel _owner;
+
         private void Inspector_ResizeMove(object sender, bool begun)
         {
             if (begun)
@@ -536,8 +541,9 @@ namespace UILib.Inspector.DataSheet
                 this._asyncFunctionDescriptionLoadTimer.Tick += (s, args) =>
                 {
                     // While the left button is held, as during a drag across the list, the timer
-                    // keeps ticking and loads nothing until release.
-                    if (list_functions.SelectedItem != null && Mouse.LeftButton == MouseButtonState.Released)
+                    // keeps ticking and loads nothing until release. No selection collapses the
+                    // description.
+                    if (Mouse.LeftButton == MouseButtonState.Released)
                     {
                         this._asyncFunctionDescriptionLoadTimer.Stop();
 
@@ -564,6 +570,8 @@ namespace UILib.Inspector.DataSheet
         private void root_Unloaded(object sender, RoutedEventArgs e)
         {
             SystemParameters.StaticPropertyChanged -= OnSystemParametersChanged;
+            if (_owner != null)
+                _owner.ResizeMove -= Inspector_ResizeMove;
 
             if (this.webBrowser2 != null && this.webBrowser2.CoreWebView2 != null)
             {
@@ -837,7 +845,9 @@ namespace UILib.Inspector.DataSheet
         private void ExitResizeMove()
         {
             this.webPreviewImage.Visibility = Visibility.Collapsed;
-            this.border_webBrowser.Visibility = Visibility.Visible;
+            // The browser shows again only when it holds the current description.
+            if (_navigatedDescriptionGeneration == _descriptionNavigationGeneration)
+                this.border_webBrowser.Visibility = Visibility.Visible;
             _suspendHeightUpdatesForResizeMove = false;
 
             // Navigation may have completed while resizing. Reconcile its latest height now, but
@@ -850,9 +860,9 @@ namespace UILib.Inspector.DataSheet
         {
             // Looks up to 10 levels up for the owning InspectorPanel, whose resize events drive
             // the snapshot swap.
-            var owner = UILib.Common.VisualHelpes.FindAncestor<InspectorPanel>(this, 10);
-            if (owner != null)
-                owner.ResizeMove += Inspector_ResizeMove;
+            _owner = UILib.Common.VisualHelpes.FindAncestor<InspectorPanel>(this, 10);
+            if (_owner != null)
+                _owner.ResizeMove += Inspector_ResizeMove;
 
             SystemParameters.StaticPropertyChanged += OnSystemParametersChanged;
         }

@@ -35,9 +35,9 @@ namespace UILib.Inspector.GraphSheet
 
         private void ComboBox_TargetUpdated(object sender, DataTransferEventArgs e)
         {
-            // This adds the handler again on every target update, so it can run several times per
-            // status change. The -= / += pair below keeps the item itself from gaining duplicate
-            // handlers.
+            // Removed before it is added, so it runs once per status change however often the
+            // target updates.
+            _orderTypesComboBox.ItemContainerGenerator.StatusChanged -= ItemContainerGenerator_StatusChanged;
             _orderTypesComboBox.ItemContainerGenerator.StatusChanged += ItemContainerGenerator_StatusChanged;
         }
 

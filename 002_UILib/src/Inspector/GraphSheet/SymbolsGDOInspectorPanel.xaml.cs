@@ -20,7 +20,7 @@ namespace UILib.Inspector.GraphSheet
 		void RandomSeedButton_Click(object sender, RoutedEventArgs e)
 		{
 			if (this.FindName("_distributionSeedNumberPicker") is UILib.Controls.NumberPicker p)
-				p.Value = new Random(DateTime.Now.Millisecond).Next(1, 1000000);
+				p.Value = Random.Shared.Next(1, 1000000);
 		}
 	}
 }
