@@ -100,8 +100,12 @@ public partial class VariableAssignmentControl : UserControl
     /// </summary>
     private void VariableAssignmentControl_Loaded(object sender, RoutedEventArgs e)
     {
+        // Removed first, so a control loaded again keeps one hook.
         if (PresentationSource.FromVisual(this) is HwndSource source)
+        {
+            source.RemoveHook(WndProc);
             source.AddHook(WndProc);
+        }
     }
 
     private void OnShowPopup(object sender, RoutedEventArgs e)

@@ -41,7 +41,7 @@ namespace UILib.Dialogs.FormatGraph.Panels
         {
             // Next's upper bound is exclusive, so the seed is in 1..999999. If no picker with this
             // name is found, nothing changes.
-            if (this.FindName("_distributionSeedNumberPicker") is NumberPicker np) np.Value = new Random(System.DateTime.Now.Millisecond).Next(1, 1000000);
+            if (this.FindName("_distributionSeedNumberPicker") is NumberPicker np) np.Value = Random.Shared.Next(1, 1000000);
         }
     }
 }
