@@ -674,7 +674,7 @@ namespace UILib.Controls
                         Paragraph text = editor.Document.Blocks.FirstBlock as Paragraph;
                         // Steps back by the caret's place in the lexema so that the selected
                         // suggestion replaces the whole lexema, wherever the caret sits in it.
-                        int whereStart = PointerToPosition(text, editor.CaretPosition) - viewModel.Context.posInLexema;
+                        int whereStart = PointerToPosition(text, caretPos) - viewModel.Context.posInLexema;
                         TextPointer whereStartPtr = PositionToPointer(text, whereStart);
                         if (whereStartPtr != null)
                             editor.Selection.Select(whereStartPtr, PositionToPointer(text, whereStart + lexema.Length));
