@@ -45,10 +45,9 @@ public class BarGDOViewModel : SummaryViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            std.BarNative* pDelete = _settingsPtr;
             // Frees the native bar settings, then unloads both child view models and clears every
             // reference.
-            if (pDelete != null) Module1.DeleteBqmWithFlag(pDelete, 1);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         if (_borderSettings != null)

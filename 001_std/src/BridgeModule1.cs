@@ -20,60 +20,52 @@ internal unsafe partial class Module1
     /// itself is freed only when bit 0 of flags is set. The pointer is returned either way, so the
     /// caller must not use it after a freeing call.
     /// </summary>
-    internal static unsafe void* DeleteAzt(std.AztHandle* self, uint flags)
+    internal static unsafe void* DeletingDestructor(std.AztHandle* self, uint flags)
     {
-        ReleaseAztStorage(self);
+        Destroy(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
-        void* result = (void*)self;
-        return result;
+        return self;
     }
 
-    internal static unsafe void ReleaseAztStorage(std.AztHandle* self)
+    internal static unsafe void Destroy(std.AztHandle* self)
     {
-        uao((std.BdaHandle*)self);
+        Destroy((std.BdaHandle*)self);
     }
 
     internal static unsafe beg* GetDataPointer(std.BdaHandle* self) {
-        beg* result = *(beg**) self;
-        return result;
+        return *(beg**) self;
     }
 
     internal unsafe static void DestroyLegendNode(std.BhdHandle* _Struct)
     {
-        xrb((std.bhr*)_Struct);
+        Destroy((std.bhr*)_Struct);
     }
 
     /// <summary>
-    /// Same destroy then optional free pattern as DeleteCbfWithFlag, with ClearBqm releasing the
-    /// contents.
+    /// Same destroy then optional free pattern as the other deleting destructors, with Destroy
+    /// releasing the contents.
     /// </summary>
-    internal static unsafe void* DeleteBqmWithFlag(std.BarNative* self, uint flags)
+    internal static unsafe void* DeletingDestructor(std.BarNative* self, uint flags)
     {
-        ClearBqm(self);
+        Destroy(self);
         if ((flags & 1u) != 0u)
         {
-            {
-                delete((void*)self, 16uL);
-            }
-
+            delete(self, 16uL);
         }
-
-        void* result;
-        result = (void*)self;
-        return result;
+        return self;
     }
 
-    internal static unsafe void DisposeBgw(std.BgwHandle* self)
+    internal static unsafe void Destroy(std.BgwHandle* self)
     {
-        xtt((std.CboBase*)self);
+        Destroy((std.CboBase*)self);
     }
 
-    internal static unsafe void DisposeBpv(std.BpvHandle* self)
+    internal static unsafe void Destroy(std.BpvHandle* self)
     {
-        yca((std.cgd*)self);
+        Destroy((std.cgd*)self);
     }
 
     /// <summary>
@@ -81,17 +73,17 @@ internal unsafe partial class Module1
     /// 16-byte rule as the other deleting destructors.
     /// </summary>
     internal static unsafe void* DeletingDestructor(std.ErrorBarNative* self, uint flags) {
-        ClearBql(self);
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
         return self;
     }
 
     internal static unsafe void* DeletingDestructor(std.BqcHandle* self, uint flags) {
-        ClearBqc(self);
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
         return self;
     }
@@ -100,9 +92,9 @@ internal unsafe partial class Module1
     /// The handle is cleared before the optional 16-byte free when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeletingDestructor(std.BgtHandle* self, uint flags) {
-        ClearBgt(self);
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
         return self;
     }
@@ -112,9 +104,9 @@ internal unsafe partial class Module1
     /// set.
     /// </summary>
     internal static unsafe void* DeletingDestructor(std.BpzHandle* self, uint flags) {
-        ClearBpz(self);
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
         return self;
     }
@@ -123,9 +115,9 @@ internal unsafe partial class Module1
     /// Clears the summary line, then frees its 16 bytes only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeletingDestructor(std.SummaryLineNative* self, uint flags) {
-        ClearBqk(self);
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
         return self;
     }
@@ -134,83 +126,77 @@ internal unsafe partial class Module1
     /// Clears the summary symbol, then frees its 16 bytes only when bit 0 of flags is set.
     /// </summary>
     internal static unsafe void* DeletingDestructor(std.SummarySymbolNative* self, uint flags) {
-        ClearBqj(self);
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*)self, 16ul);
+            delete(self, 16ul);
         }
         return self;
     }
 
-    internal static unsafe void* DestructBpv(std.BpvHandle* self, uint flags) {
-        DisposeBpv(self);
+    internal static unsafe void* DeletingDestructor(std.BpvHandle* self, uint flags) {
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*) self, 16ul);
+            delete(self, 16ul);
         }
-
-        void* result = (void*) self;
-        return result;
+        return self;
     }
 
-    internal static unsafe void* DestructBte(std.BteHandle* self, uint flags) {
-        DisposeBte(self);
+    internal static unsafe void* DeletingDestructor(std.BteHandle* self, uint flags) {
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*) self, 16ul);
+            delete(self, 16ul);
         }
-
-        void* result = (void*) self;
-        return result;
+        return self;
     }
 
     /// <summary>
     /// Disposes the extension holder first, then deletes its 16 bytes only when bit 0 of flags is
     /// set.
     /// </summary>
-    internal static unsafe void* DestructBgw(std.BgwHandle* self, uint flags) {
-        DisposeBgw(self);
+    internal static unsafe void* DeletingDestructor(std.BgwHandle* self, uint flags) {
+        Destroy(self);
         if ((flags & 1u) != 0u) {
-            delete((void*) self, 16ul);
+            delete(self, 16ul);
         }
-
-        void* result = (void*) self;
-        return result;
+        return self;
     }
 
-    internal static unsafe void DisposeBte(std.BteHandle* self) {
-        zop((std.cvw*) self);
+    internal static unsafe void Destroy(std.BteHandle* self) {
+        Destroy((std.cvw*) self);
     }
 
-    internal static void* DeleteBqbBlock(std.BqbHandle* block, uint flags)
+    internal static void* DeletingDestructor(std.BqbHandle* block, uint flags)
     {
-        ClearBqb(block);
+        Destroy(block);
         if ((flags & 1) != 0)
             delete(block, 16ul);
         return block;
     }
 
-    internal static void* DestroyBpy(std.BpyHandle* handle, uint flags)
+    internal static void* DeletingDestructor(std.BpyHandle* handle, uint flags)
     {
-        ResetBpy(handle);
+        Destroy(handle);
         if ((flags & 1u) != 0u)
-            delete((void*)handle, 16ul);
-        return (void*)handle;
+            delete(handle, 16ul);
+        return handle;
     }
 
-    internal static void ResetBpy(std.BpyHandle* handle)
+    internal static void Destroy(std.BpyHandle* handle)
     {
-        abiy((DndHandle*)handle);
+        Destroy((DndHandle*)handle);
     }
 
-    internal static void* DestroyBqg(std.BqgHandle* handle, uint flags)
+    internal static void* DeletingDestructor(std.BqgHandle* handle, uint flags)
     {
-        ResetBqg(handle);
+        Destroy(handle);
         if ((flags & 1u) != 0u)
-            delete((void*)handle, 16ul);
-        return (void*)handle;
+            delete(handle, 16ul);
+        return handle;
     }
 
-    internal static void ResetBqg(std.BqgHandle* handle)
+    internal static void Destroy(std.BqgHandle* handle)
     {
-        abot((std.DquHandle*)handle);
+        Destroy((std.DquHandle*)handle);
     }
 
     internal static Core.ITextSettings* GetTextSettings(std.DquHandle* settings)
@@ -219,14 +205,14 @@ internal unsafe partial class Module1
         return *(Core.ITextSettings**)settings;
     }
 
-    internal static void* DestroyBhd(std.BhdHandle* handle, uint flags)
+    internal static void* DeletingDestructor(std.BhdHandle* handle, uint flags)
     {
         // DestroyLegendNode performs the cleanup. The 16 bytes are deleted only when bit 0 of
         // flags is set.
         DestroyLegendNode(handle);
         if ((flags & 1u) != 0u)
-            delete((void*)handle, 16ul);
-        return (void*)handle;
+            delete(handle, 16ul);
+        return handle;
     }
 
     internal static void BridgeClr_Init()
@@ -361,91 +347,74 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void BridgeClr_UninstallVariablesControl(void** variablesControl)
     {
-        var variablesControlHandle = ((VarialesControlHandle*)(*(long*)variablesControl));
+        var variablesControlHandle = (VarialesControlHandle*)*(long*)variablesControl;
         if (variablesControlHandle != null)
         {
-            UILib.Controls.VariableAssignmentControl var_variablesControl;
-            if (variablesControlHandle != null)
-            {
-                // The handle is read as an HwndSource handle, and its RootVisual is expected to be
-                // the VariableAssignmentControl. Any other root type throws InvalidCastException
-                // here.
-                var_variablesControl = ((UILib.Controls.VariableAssignmentControl)GetHwndSourceFromHandle((InspectorHandle*)variablesControlHandle).RootVisual);
-            }
-            else
-            {
-                var_variablesControl = null;
-            }
-            var variablesControl2 = (var_variablesControl);
-            if (variablesControl2 != null)
+            // The handle is read as an HwndSource handle, and its RootVisual is expected to be
+            // the VariableAssignmentControl. Any other root type throws InvalidCastException
+            // here.
+            var variableAssignmentControl = (UILib.Controls.VariableAssignmentControl)GetHwndSourceFromHandle((InspectorHandle*)variablesControlHandle).RootVisual;
+            if (variableAssignmentControl != null)
             {
                 // The marker in Tag lets a later look at the control tell that it has already been
                 // uninstalled.
-                variablesControl2.Tag = "0xcdcdcdcd Variables Control Uninstalled";
+                variableAssignmentControl.Tag = "0xcdcdcdcd Variables Control Uninstalled";
                 // Clearing DataContext drops the control's bindings to the view model before the
                 // native handle goes away.
-                variablesControl2.DataContext = null;
+                variableAssignmentControl.DataContext = null;
             }
-            var any = variablesControlHandle;
-            if (any != null)
-            {
-                // Flag 1 asks for both destruction and deallocation of the 16-byte handle. The
-                // returned pointer is dangling after this call.
-                void* any1 = FreeVariablesControlHandle(any, 1);
-            }
+            // Flag 1 asks for both destruction and deallocation of the 16-byte handle. The
+            // returned pointer is dangling after this call.
+            FreeVariablesControlHandle(variablesControlHandle, 1);
         }
     }
     /// <summary>
-    /// Destroys the handle's contents. Its storage is deleted only when bit 0 of A_0 is set, so
+    /// Destroys the handle's contents. Its storage is deleted only when bit 0 of flags is set, so
     /// callers passing 0 keep ownership of the memory. The pointer is returned either way.
     /// </summary>
-    internal static unsafe void* FreeVariablesControlHandle(VarialesControlHandle* _Ptr, uint A_0)
+    internal static unsafe void* FreeVariablesControlHandle(VarialesControlHandle* handle, uint flags)
     {
-        DestroyVariablesControlHandle(_Ptr);
-        if ((A_0 & 1) != (uint)(0))
+        DestroyVariablesControlHandle(handle);
+        if ((flags & 1) != 0)
         {
-            delete((void*)_Ptr, 16ul);
+            delete(handle, 16ul);
         }
-        return (void*)_Ptr;
+        return handle;
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal static unsafe ViewModelHandle* SetViewModelInHandle(ViewModelHandle* self, UILib.ViewModels.VariablesControlViewModel t)
     {
-        ViewModelHandle* var_;
         // Retargets the existing GCHandle instead of allocating a new one. The slot value stays
         // the same and no handle leaks.
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self)) ;
+        var g = GCHandle.FromIntPtr((IntPtr)(*(long*)self));
         g.Target = t;
-        var_ = self;
-        return var_;
+        return self;
     }
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeViewModelHandle(ViewModelHandle* self)
     {
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self)) ;
+        var g = GCHandle.FromIntPtr((IntPtr)(*(long*)self));
         g.Free();
         *(long*)self = 0;
     }
     [System.Security.SecuritySafeCritical, System.Diagnostics.DebuggerStepThrough]
     internal static unsafe ViewModelHandle* AllocateViewModelHandle(ViewModelHandle* self)
     {
-        *(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(null)).ToInt64();
+        *(long*)self = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
         return self;
     }
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Windows.Interop.HwndSource GetHwndSourceFromHandle(InspectorHandle* self)
+    internal static unsafe HwndSource GetHwndSourceFromHandle(InspectorHandle* self)
     {
-        System.Windows.Interop.HwndSource var_;
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self));
-        var_ = ((System.Windows.Interop.HwndSource)g.Target);
-        return var_;
+        var g = GCHandle.FromIntPtr((IntPtr)(*(long*)self));
+        return (HwndSource)g.Target;
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeHwndSourceHandle(InspectorHandle* self)
     {
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self)) ;
+        var g = GCHandle.FromIntPtr((IntPtr)(*(long*)self));
         g.Free();
         *(long*)self = 0;
     }
@@ -453,19 +422,17 @@ internal unsafe partial class Module1
     /// The GCHandle keeps t alive until FreeHwndSourceHandle runs, even when no managed reference
     /// to it is left.
     /// </summary>
-    internal static unsafe InspectorHandle* AllocateHwndSourceHandle(InspectorHandle* self, System.Windows.Interop.HwndSource t)
+    internal static unsafe InspectorHandle* AllocateHwndSourceHandle(InspectorHandle* self, HwndSource t)
     {
-        *(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt64();
+        *(long*)self = GCHandle.ToIntPtr(GCHandle.Alloc(t)).ToInt64();
         return self;
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static unsafe System.Windows.Interop.HwndSource ReadHwndSourceHandle(InspectorHandle* self)
+    internal static unsafe HwndSource ReadHwndSourceHandle(InspectorHandle* self)
     {
-        System.Windows.Interop.HwndSource var_;
-        var g = System.Runtime.InteropServices.GCHandle.FromIntPtr((System.IntPtr)(*(long*)self));
-        var_ = ((System.Windows.Interop.HwndSource)g.Target);
-        return var_;
+        var g = GCHandle.FromIntPtr((IntPtr)(*(long*)self));
+        return (HwndSource)g.Target;
     }
 
     /// <summary>
@@ -474,11 +441,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void BridgeClr_NotifyInspectorDpiChanged(void* inspector, int newDPI)
     {
-        UILib.Inspector.InspectorPanel inspectorPanel = null;
-        System.Windows.Interop.HwndSource hwndSource = null;
-        inspectorPanel = null;
-        hwndSource = ReadHwndSourceHandle((InspectorHandle*)inspector);
-        inspectorPanel = (UILib.Inspector.InspectorPanel)(object)hwndSource.RootVisual;
+        HwndSource hwndSource = ReadHwndSourceHandle((InspectorHandle*)inspector);
+        var inspectorPanel = (UILib.Inspector.InspectorPanel)hwndSource.RootVisual;
         if (inspectorPanel != null)
         {
             inspectorPanel.HandleDpiChange(newDPI);
@@ -490,8 +454,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void BridgeClr_SetTextFormattingAllowed(void* inspector, [MarshalAs(UnmanagedType.U1)] bool isAllowed)
     {
-        UILib.Inspector.InspectorPanel inspectorPanel = null;
-        inspectorPanel = (UILib.Inspector.InspectorPanel)(object)GetHwndSourceFromHandle((InspectorHandle*)inspector).RootVisual;
+        var inspectorPanel = (UILib.Inspector.InspectorPanel)GetHwndSourceFromHandle((InspectorHandle*)inspector).RootVisual;
         if (inspectorPanel != null)
         {
             inspectorPanel.IsTextFormattingAllowed = isAllowed;
@@ -504,8 +467,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void BridgeClr_SetFocusedElement(void* inspector, sbyte* elementName)
     {
-        UILib.Inspector.InspectorPanel inspectorPanel = null;
-        inspectorPanel = (UILib.Inspector.InspectorPanel)(object)GetHwndSourceFromHandle((InspectorHandle*)inspector).RootVisual;
+        var inspectorPanel = (UILib.Inspector.InspectorPanel)GetHwndSourceFromHandle((InspectorHandle*)inspector).RootVisual;
         if (inspectorPanel != null && elementName != null)
         {
             string focusKey = new string(elementName);
@@ -519,11 +481,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void BridgeClr_NotifyInspectorResizeMove(void* inspector, [MarshalAs(UnmanagedType.U1)] bool bStart)
     {
-        UILib.Inspector.InspectorPanel inspectorPanel = null;
-        System.Windows.Interop.HwndSource hwndSource = null;
-        inspectorPanel = null;
-        hwndSource = ReadHwndSourceHandle((InspectorHandle*)inspector);
-        inspectorPanel = (UILib.Inspector.InspectorPanel)(object)hwndSource.RootVisual;
+        HwndSource hwndSource = ReadHwndSourceHandle((InspectorHandle*)inspector);
+        var inspectorPanel = (UILib.Inspector.InspectorPanel)hwndSource.RootVisual;
         if (inspectorPanel != null)
         {
             inspectorPanel.HandleResizeMove(bStart);
@@ -539,40 +498,27 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void BridgeClr_UninstallInspectorPanel(void** inspector)
     {
-        UILib.Inspector.InspectorPanel inspectorPanel = null;
-        BaseViewModel baseViewModel = null;
-        System.Windows.Interop.HwndSource hwndSource = null;
-        inspectorPanel = null;
-        baseViewModel = null;
-        InspectorHandle* ptr = (InspectorHandle*)(*inspector);
-        if (ptr != null)
+        InspectorHandle* handle = (InspectorHandle*)*inspector;
+        if (handle != null)
         {
-            hwndSource = ReadHwndSourceHandle(ptr);
+            HwndSource hwndSource = ReadHwndSourceHandle(handle);
             if (hwndSource != null)
             {
-                inspectorPanel = (UILib.Inspector.InspectorPanel)(object)hwndSource.RootVisual;
-                ((System.Windows.FrameworkElement)inspectorPanel).Tag = (object)"0xcdcdcdcd Inspector Uninstalled";
-                baseViewModel = (BaseViewModel)((System.Windows.FrameworkElement)inspectorPanel).DataContext;
+                var inspectorPanel = (UILib.Inspector.InspectorPanel)hwndSource.RootVisual;
+                inspectorPanel.Tag = "0xcdcdcdcd Inspector Uninstalled";
+                var baseViewModel = (BaseViewModel)inspectorPanel.DataContext;
                 if (baseViewModel != null)
                 {
-                    ((System.Windows.FrameworkElement)inspectorPanel).DataContext = null;
+                    inspectorPanel.DataContext = null;
                     baseViewModel.Unload();
-                    IDisposable disposable = (IDisposable)baseViewModel;
-                    if (disposable != null)
-                    {
-                        disposable.Dispose();
-                    }
+                    baseViewModel.Dispose();
                 }
                 hwndSource.RootVisual = null;
             }
-            InspectorHandle* ptr2 = ptr;
-            if (ptr2 != null)
-            {
-                // Flag bit 1 makes DeleteInspectorHandle release the HwndSource handle and also
-                // free the 8-byte handle block. The caller's pointer in *inspector is left
-                // unchanged.
-                _ = DeleteInspectorHandle(ptr2, 1u);
-            }
+            // Flag bit 1 makes DeleteInspectorHandle release the HwndSource handle and also
+            // free the 8-byte handle block. The caller's pointer in *inspector is left
+            // unchanged.
+            DeleteInspectorHandle(handle, 1u);
         }
     }
 
@@ -580,15 +526,14 @@ internal unsafe partial class Module1
     /// Releases the HwndSource handle held by the block. The 8-byte block is freed only when bit 1
     /// is set.
     /// </summary>
-    internal unsafe static void* DeleteInspectorHandle(InspectorHandle* a, uint A_0)
+    internal unsafe static void* DeleteInspectorHandle(InspectorHandle* handle, uint flags)
     {
-        FreeHwndSourceHandle(a);
-        if ((A_0 & 1) != 0)
+        FreeHwndSourceHandle(handle);
+        if ((flags & 1) != 0)
         {
-            delete(a, 8uL);
+            delete(handle, 8uL);
         }
-        void* result = a;
-        return result;
+        return handle;
     }
 
     /// <summary>
@@ -598,63 +543,37 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void BridgeClr_UninstallTestPanel(void** ppchwnd)
     {
-        UserControl uIRoot = null;
-        HwndSource uIHolder = null;
-        uIRoot = null;
-        BaseViewModel baseViewModel = null;
-        InspectorHandle* panel = ((InspectorHandle**)ppchwnd)[0];
+        InspectorHandle* panel = *(InspectorHandle**)ppchwnd;
         if (panel != null)
         {
-            uIHolder = ReadHwndSourceHandle(panel);
-            if (uIHolder != null)
+            HwndSource hwndSource = ReadHwndSourceHandle(panel);
+            if (hwndSource != null)
             {
-                uIRoot = uIHolder.RootVisual as UserControl;
-                if (uIRoot != null)
+                var root = hwndSource.RootVisual as UserControl;
+                if (root != null)
                 {
-                    BaseViewModel baseViewModel2;
-                    if (uIRoot != null)
-                    {
-                        // This cast throws if the DataContext is set to something other than a
-                        // BaseViewModel. A null DataContext yields null and skips the unload step.
-                        baseViewModel2 = (BaseViewModel)uIRoot.DataContext;
-                    }
-                    else
-                    {
-                        baseViewModel2 = null;
-                    }
-
-                    baseViewModel = baseViewModel2;
+                    // This cast throws if the DataContext is set to something other than a
+                    // BaseViewModel. A null DataContext yields null and skips the unload step.
+                    var baseViewModel = (BaseViewModel)root.DataContext;
                     if (baseViewModel != null)
                     {
                         // The DataContext is cleared before Unload and Dispose, so bindings stop
                         // reading from a view model that is being torn down.
-                        uIRoot.DataContext = null;
+                        root.DataContext = null;
                         baseViewModel.Unload();
-                        BaseViewModel baseViewModel3 = baseViewModel;
-                        if (baseViewModel3 != null)
-                        {
-                            ((IDisposable)baseViewModel3).Dispose();
-                        }
+                        baseViewModel.Dispose();
                     }
 
                     // The root visual is detached before the HwndSource is disposed, so the
                     // control is not left parented to a disposed source.
-                    uIHolder.RootVisual = null;
-                    HwndSource hwndSource = uIHolder;
-                    if (hwndSource != null)
-                    {
-                        ((IDisposable)hwndSource).Dispose();
-                    }
+                    hwndSource.RootVisual = null;
+                    hwndSource.Dispose();
                 }
             }
 
             // The native handle is deleted even when no HwndSource or UserControl was found. Flag
             // 1 makes DeleteInspectorHandle also free its memory.
-            InspectorHandle* val = panel;
-            if (val != null)
-            {
-                DeleteInspectorHandle(val, 1u);
-            }
+            DeleteInspectorHandle(panel, 1u);
         }
     }
 
@@ -665,48 +584,41 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe int BridgeClr_TranlateMessages(void* _panel, WindowHandle* hW, uint uMsg, ulong wParam, long lParam)
     {
-        HwndSource uIHolder = null;
         if (_panel != null)
         {
-            InspectorHandle* val = (InspectorHandle*)_panel;
-            if (val != null)
+            HwndSource hwndSource = ReadHwndSourceHandle((InspectorHandle*)_panel);
+            if (hwndSource != null)
             {
-                uIHolder = ReadHwndSourceHandle(val);
-                if (uIHolder != null)
+                // 256 is the Win32 key-down message. It is offered to TranslateAccelerator so
+                // WPF input bindings and focus navigation get a chance to act.
+                if (uMsg == 256)
                 {
-                    // 256 is the Win32 key-down message. It is offered to TranslateAccelerator so
-                    // WPF input bindings and focus navigation get a chance to act.
-                    if (uMsg == 256)
-                    {
-                        MSG mSG = default(MSG);
-                        mSG.hwnd = (nint)hW;
-                        mSG.message = (int)uMsg;
-                        // wParam and lParam are narrowed to int before being widened to nint, so
-                        // only their low 32 bits reach WPF.
-                        mSG.wParam = (nint)(int)wParam;
-                        mSG.lParam = (nint)(int)lParam;
-                        // The cursor position is not carried over; keyboard translation here does
-                        // not depend on it.
-                        mSG.pt_x = 0;
-                        mSG.pt_y = 0;
-                        IKeyboardInputSink val2 = uIHolder;
-                        return val2.TranslateAccelerator(ref mSG, ModifierKeys.None) ? 1 : 0;
-                    }
+                    MSG msg = default(MSG);
+                    msg.hwnd = (nint)hW;
+                    msg.message = (int)uMsg;
+                    // wParam and lParam are narrowed to int before being widened to nint, so
+                    // only their low 32 bits reach WPF.
+                    msg.wParam = (nint)(int)wParam;
+                    msg.lParam = (nint)(int)lParam;
+                    // The cursor position is not carried over; keyboard translation here does
+                    // not depend on it.
+                    msg.pt_x = 0;
+                    msg.pt_y = 0;
+                    return ((IKeyboardInputSink)hwndSource).TranslateAccelerator(ref msg, ModifierKeys.None) ? 1 : 0;
+                }
 
-                    // 258 is the Win32 character message. It goes to TranslateChar so text input
-                    // reaches the focused WPF element.
-                    if (uMsg == 258)
-                    {
-                        MSG mSG = default(MSG);
-                        mSG.hwnd = (nint)hW;
-                        mSG.message = (int)uMsg;
-                        mSG.wParam = (nint)(int)wParam;
-                        mSG.lParam = (nint)(int)lParam;
-                        mSG.pt_x = 0;
-                        mSG.pt_y = 0;
-                        IKeyboardInputSink val3 = uIHolder;
-                        return val3.TranslateChar(ref mSG, ModifierKeys.None) ? 1 : 0;
-                    }
+                // 258 is the Win32 character message. It goes to TranslateChar so text input
+                // reaches the focused WPF element.
+                if (uMsg == 258)
+                {
+                    MSG msg = default(MSG);
+                    msg.hwnd = (nint)hW;
+                    msg.message = (int)uMsg;
+                    msg.wParam = (nint)(int)wParam;
+                    msg.lParam = (nint)(int)lParam;
+                    msg.pt_x = 0;
+                    msg.pt_y = 0;
+                    return ((IKeyboardInputSink)hwndSource).TranslateChar(ref msg, ModifierKeys.None) ? 1 : 0;
                 }
             }
         }
@@ -777,16 +689,16 @@ internal unsafe partial class Module1
     internal static int AsyncSetupInspectorDataContext(UILib.Inspector.InspectorPanel inspector, SheetViewModel context)
     {
         // A null Tag passes the check, so a panel that was never tagged is always set up.
-        if (((System.Windows.FrameworkElement)inspector).Tag == null || ((System.Windows.FrameworkElement)inspector).Tag != "0xcdcdcdcd Inspector Uninstalled")
+        if (inspector.Tag == null || inspector.Tag != "0xcdcdcdcd Inspector Uninstalled")
         {
             try
             {
-                ((System.Windows.FrameworkElement)inspector).DataContext = context;
+                inspector.DataContext = context;
                 context.onAttachedAsDataContext();
             }
             catch
             {
-                ((System.Windows.FrameworkElement)inspector).DataContext = null;
+                inspector.DataContext = null;
             }
         }
         return 0;

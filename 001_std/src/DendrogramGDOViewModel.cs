@@ -149,8 +149,7 @@ public partial class DendrogramGDOViewModel : GDOViewModel
 
         if (_settingsPtr != null)
         {
-            std.LegendSettingsNative* pDelete = _settingsPtr;
-            if (pDelete != null) Module1.FreeBqdBlock(pDelete, 1);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         if (_horizontal != null)

@@ -51,8 +51,7 @@ public class DendrogramLegendSettingsViewModel : LegendSettingsViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            std.LegendSettingsNative* pDelete = _settingsPtr;
-            if (pDelete != null) Module1.FreeBqdBlock(pDelete, 1);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         // Keeps this object reachable until the native block is freed.

@@ -37,8 +37,7 @@ public class DendrogramViewModel : BaseViewModel
         base.Unload();
         if (_ptr != null)
         {
-            std.DendrogramNative* pDelete = _ptr;
-            if (pDelete != null) Module1.FreeBqiBlock(pDelete, 1);
+            Module1.DeletingDestructor(_ptr, 1u);
             _ptr = null;
         }
         if (_borderViewModel != null)

@@ -64,9 +64,8 @@ public class ErrorBarGDOViewModel : SummaryViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            std.ErrorBarNative* pDelete = _settingsPtr;
             // The native settings are deleted first and the stroke child unloaded after.
-            if (pDelete != null) Module1.DeletingDestructor(pDelete, 1);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         if (_strokeSettings != null)

@@ -30,7 +30,7 @@ public class LinesGDOViewModel : GDOViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            Module1.DeleteBqbBlock(_settingsPtr, 1u);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
     }

@@ -748,7 +748,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same contract as DeleteAzt: release first, then free the 16 bytes only when bit 0 of flags
+	/// Same contract as the events translator's DeletingDestructor: release first, then free the 16 bytes only when bit 0 of flags
 	/// is set.
 	/// </summary>
 	internal static unsafe void* DeleteAzu(std.ReferenceBase* self, uint flags)

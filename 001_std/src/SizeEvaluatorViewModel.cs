@@ -185,7 +185,7 @@ public partial class SizeEvaluatorViewModel : BaseViewModel
         // harmless.
         if (_settingsPtr != null)
         {
-            Module1.DestroyBpy(_settingsPtr, 1u);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
     }

@@ -61,10 +61,9 @@ public class SummaryLineGDOViewModel : SummaryViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            std.SummaryLineNative* pDelete = _settingsPtr;
             // The native block is deleted once and the pointer cleared before the stroke child is
             // unloaded.
-            if (pDelete != null) Module1.DeletingDestructor(pDelete, 1);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         if (_strokeViewModel != null)

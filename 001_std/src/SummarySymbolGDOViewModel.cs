@@ -55,10 +55,9 @@ public class SummarySymbolGDOViewModel : SummaryViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            std.SummarySymbolNative* pDelete = _settingsPtr;
             // Native settings are freed before the child symbol view model, and the pointer is
             // cleared so this runs once.
-            if (pDelete != null) Module1.DeletingDestructor(pDelete, 1);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         if (_symbolViewModel != null)

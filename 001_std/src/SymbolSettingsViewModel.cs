@@ -34,22 +34,22 @@ public class SymbolSettingsViewModel : BaseViewModel
         base.Unload();
         if (_settingsPtr != null)
         {
-            Module1.DestructBpv(_settingsPtr, 1u);
+            Module1.DeletingDestructor(_settingsPtr, 1u);
             _settingsPtr = null;
         }
         if (_settingsMultilevelPtr != null)
         {
-            Module1.DestructBte(_settingsMultilevelPtr, 1u);
+            Module1.DeletingDestructor(_settingsMultilevelPtr, 1u);
             _settingsMultilevelPtr = null;
         }
         if (_levelSourcePtr != null)
         {
-            Module1.DestructBgw(_levelSourcePtr, 1u);
+            Module1.DeletingDestructor(_levelSourcePtr, 1u);
             _levelSourcePtr = null;
         }
         if (_levelSourceEventsTranslator != null)
         {
-            Module1.DeleteAzt(_levelSourceEventsTranslator, 1u);
+            Module1.DeletingDestructor(_levelSourceEventsTranslator, 1u);
             _levelSourceEventsTranslator = null;
         }
         // Dropping the selector delegate releases whatever it captured once the panel is gone.

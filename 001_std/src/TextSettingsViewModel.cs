@@ -34,8 +34,7 @@ public class TextSettingsViewModel : BorderSettingsViewModel
         base.Unload();
         if (_ptr != null)
         {
-            std.BqgHandle* pDelete = _ptr;
-            if (pDelete != null) Module1.DestroyBqg(pDelete, 1);
+            Module1.DeletingDestructor(_ptr, 1u);
             _ptr = null;
         }
         GC.KeepAlive(this);

@@ -30,8 +30,7 @@ public class TitleSettingsViewModel : TextSettingsViewModel
         base.Unload();
         if (_ptr != null)
         {
-            std.BhdHandle* pDelete = _ptr;
-            if (pDelete != null) Module1.DestroyBhd(pDelete, 1);
+            Module1.DeletingDestructor(_ptr, 1u);
             _ptr = null;
         }
         GC.KeepAlive(this);
