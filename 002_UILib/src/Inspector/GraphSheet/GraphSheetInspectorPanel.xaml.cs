@@ -33,9 +33,9 @@ namespace UILib.Inspector.GraphSheet
 		/// </summary>
 		void Slider_DragStarted(object sender, DragStartedEventArgs e)
 		{
-			var vm = (e.OriginalSource as FrameworkElement).DataContext;
-			if (vm != null && vm is IPanelViewModel)
-				(vm as IPanelViewModel).SetUndoRegistrationsSuspended(true);
+			var dataContext = (e.OriginalSource as FrameworkElement).DataContext;
+			if (dataContext is IPanelViewModel viewModel)
+				viewModel.SetUndoRegistrationsSuspended(true);
 		}
 		/// <summary>
 		/// Resumes undo registration and then re-evaluates the slider value. The final value is
@@ -43,10 +43,10 @@ namespace UILib.Inspector.GraphSheet
 		/// </summary>
 		void Slider_DragCompleted(object sender, DragCompletedEventArgs e)
 		{
-			var vm = (e.OriginalSource as FrameworkElement).DataContext;
-			if (vm != null && vm is IPanelViewModel)
+			var dataContext = (e.OriginalSource as FrameworkElement).DataContext;
+			if (dataContext is IPanelViewModel viewModel)
 			{
-				(vm as IPanelViewModel).SetUndoRegistrationsSuspended(false);
+				viewModel.SetUndoRegistrationsSuspended(false);
 				(sender as Slider).InvalidateProperty(RangeBase.ValueProperty);
 			}
 		}
