@@ -12,8 +12,7 @@ namespace UILib.Inspector.GraphSheet
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var id = (PanelID)value;
-            switch (id)
+            switch ((PanelID)value)
             {
                 case PanelID.IndividualSymbolsFigureSettings: return SymbolsGDO;
                 case PanelID.IndividualLinesFigureSettings: return LinesGDO;
