@@ -19,8 +19,8 @@ namespace UILib.Inspector.GraphSheet
 		/// </summary>
 		void RandomSeedButton_Click(object sender, RoutedEventArgs e)
 		{
-			if (this.FindName("_distributionSeedNumberPicker") is UILib.Controls.NumberPicker p)
-				p.Value = Random.Shared.Next(1, 1000000);
+			if (this.FindName("_distributionSeedNumberPicker") is UILib.Controls.NumberPicker seedPicker)
+				seedPicker.Value = Random.Shared.Next(1, 1000000);
 		}
 	}
 }
