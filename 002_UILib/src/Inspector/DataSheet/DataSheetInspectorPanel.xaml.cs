@@ -167,14 +167,14 @@ namespace UILib.Inspector.DataSheet
 
         public void OnClickInfo(object sender, RoutedEventArgs e)
         {
-            var fe_img = sender as FrameworkElement;
-            var pos = Mouse.GetPosition(fe_img);
+            var infoButton = sender as FrameworkElement;
+            var pos = Mouse.GetPosition(infoButton);
             // Places the hint popup 5 DIPs below the clicked element, shifted left by half its
             // MaxWidth around the cursor.
-            var loc = fe_img.PointToScreen(new Point(pos.X - title_info.MaxWidth / 2, fe_img.ActualHeight + 5));
+            var loc = infoButton.PointToScreen(new Point(pos.X - title_info.MaxWidth / 2, infoButton.ActualHeight + 5));
             this.title_info.PlacementRectangle = new Rect(loc, new Size(1, 1));
             this.title_info.Placement = PlacementMode.Absolute;
-            this.title_info.DataContext = fe_img.DataContext;
+            this.title_info.DataContext = infoButton.DataContext;
 
             // The panel captures the mouse so the next click anywhere is seen first by the preview
             // handler, which closes the hint and consumes that click.
@@ -223,7 +223,7 @@ namespace UILib.Inspector.DataSheet
 
         private async void InitializeWebView2()
         {
-            var props = new CoreWebView2EnvironmentOptions
+            var options = new CoreWebView2EnvironmentOptions
             {
 
                 AllowSingleSignOnUsingOSPrimaryAccount = true
@@ -235,7 +235,7 @@ namespace UILib.Inspector.DataSheet
                 Directory.CreateDirectory(userDataFolder);
             }
 
-            var environment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, props);
+            var environment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, options);
 
             await this.webBrowser2.EnsureCoreWebView2Async(environment);
             this.webBrowser2.CoreWebView2.WebMessageReceived += CoreWebView2_WebMessageReceived;
@@ -756,26 +756,26 @@ namespace UILib.Inspector.DataSheet
 
                     var offset_host = VisualTreeHelper.GetOffset(stackpanel_webBrowser);
 
-                    // sp is how far the browser's top is scrolled above the viewport. For example,
-                    // with the host at offset 50 and VerticalOffset 80, sp = |min(0, -30)| = 30,
+                    // topCut is how far the browser's top is scrolled above the viewport. For example,
+                    // with the host at offset 50 and VerticalOffset 80, topCut = |min(0, -30)| = 30,
                     // so 30 DIPs are cut from the top.
-                    var sp = Math.Abs(Math.Min(0, offset_host.Y - this.scroller.VerticalOffset));
-                    // ep is how much content lies below the viewport, less the Learn more link's
+                    var topCut = Math.Abs(Math.Min(0, offset_host.Y - this.scroller.VerticalOffset));
+                    // bottomCut is how much content lies below the viewport, less the Learn more link's
                     // height. That amount is cut from the browser's bottom so the native window
                     // does not paint over the scroller's edge.
-                    var ep = Math.Max(0, this.scroller.ExtentHeight - this.scroller.VerticalOffset - this.scroller.ActualHeight - this._learnMoreLinkTextBlock.ActualHeight);
+                    var bottomCut = Math.Max(0, this.scroller.ExtentHeight - this.scroller.VerticalOffset - this.scroller.ActualHeight - this._learnMoreLinkTextBlock.ActualHeight);
 
                     var hwnd = this.webBrowser2.Handle;
-                    if (sp > 0 || ep > 0)
+                    if (topCut > 0 || bottomCut > 0)
                     {
                         // Window regions are in device pixels and the layout is in DIPs. At
                         // DpiScaleY 1.5, a 30 DIP cut becomes 45 px.
                         var dpi = VisualTreeHelper.GetDpi(this);
                         var rgn = CreateRectRgn(
                                 (int)Math.Round(dpi.DpiScaleX * 0),
-                                (int)Math.Round(dpi.DpiScaleY * (sp)),
+                                (int)Math.Round(dpi.DpiScaleY * (topCut)),
                                 (int)Math.Round(dpi.DpiScaleX * this.webBrowser2.ActualWidth),
-                                (int)Math.Round((dpi.DpiScaleY * (this.webBrowser2.ActualHeight - ep))));
+                                (int)Math.Round((dpi.DpiScaleY * (this.webBrowser2.ActualHeight - bottomCut))));
 
                         // When SetWindowRgn succeeds, the system owns the region. Only a failed
                         // call leaves it to be deleted here.
