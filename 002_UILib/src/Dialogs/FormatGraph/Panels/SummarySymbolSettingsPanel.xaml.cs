@@ -112,7 +112,7 @@ namespace UILib.Dialogs.FormatGraph.Panels
 	{
 		public object ViewModel
 		{
-			get { return (object)GetValue(ViewModelProperty); }
+			get { return GetValue(ViewModelProperty); }
 			set { SetValue(ViewModelProperty, value); }
 		}
 
