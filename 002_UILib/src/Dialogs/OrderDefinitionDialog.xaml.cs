@@ -66,7 +66,7 @@ namespace UILib.Dialogs
                 {
                     return (T)current;
                 }
-                current = (DependencyObject)System.Windows.Media.VisualTreeHelper.GetParent(current);
+                current = System.Windows.Media.VisualTreeHelper.GetParent(current);
             }
 
             return null;
@@ -89,16 +89,16 @@ namespace UILib.Dialogs
         {
             // Only the first dragged string is inserted, even when several items are selected.
             var data = e.Data.GetData(typeof(List<string>)) as IList<string>;
-            var lbi = FindAncestor<ListBoxItem>(e.OriginalSource as DependencyObject);
+            var targetItem = FindAncestor<ListBoxItem>(e.OriginalSource as DependencyObject);
 
             if (sender == _listBox && data != null && data.Count() > 0)
             {
-                var lb = _listBox.ItemsSource as Collection<string>;
+                var items = _listBox.ItemsSource as Collection<string>;
 
-                if (lb != null)
+                if (items != null)
                 {
                     // Dropping on the background of the ListBox targets the last position.
-                    var index = lbi == null ? lb.Count - 1 : lb.IndexOf(lbi.Content.ToString());
+                    var index = targetItem == null ? items.Count - 1 : items.IndexOf(targetItem.Content.ToString());
 
                     // If the drag source is the drop target, do nothing.
                     if (index == _listBox.SelectedIndex) return;
@@ -106,15 +106,15 @@ namespace UILib.Dialogs
                     // If the drag source is an earlier position in the ItemsSource 
                     // than the drop target, decrement the current index because the
                     // drag source will be removed before inserting.
-                    if (_listBox.SelectedIndex < index && lbi != null)
+                    if (_listBox.SelectedIndex < index && targetItem != null)
                         index--;
 
                     // Remove the drag source from its current location.
-                    lb.RemoveAt(_listBox.SelectedIndex);
+                    items.RemoveAt(_listBox.SelectedIndex);
                     
                     // The item is inserted by value, so a duplicate string resolves to its first
                     // occurrence when the drop index is looked up.
-                    lb.Insert(index, data[0]);
+                    items.Insert(index, data[0]);
                 }
             }
         }
