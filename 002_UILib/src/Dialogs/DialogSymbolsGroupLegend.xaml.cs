@@ -40,8 +40,8 @@ namespace UILib.Dialogs
 		{
 			if (this.DataContext is IDialogViewModel)
 			{
-				var dw = this.DataContext as IDialogViewModel;
-				dw.Result = 1; // OK
+				var viewModel = this.DataContext as IDialogViewModel;
+				viewModel.Result = ViewModels.DialogResult.OK;
 				Close();
 			}
 		}
