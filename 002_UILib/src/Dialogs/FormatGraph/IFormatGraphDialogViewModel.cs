@@ -21,5 +21,5 @@ public interface IFormatGraphDialogViewModel : IDialogViewModel
     /// <summary>
     /// Sorts by the given order; Inherited is among the values a caller may pass.
     /// </summary>
-    void ExecuteGraphOrderSort(GraphOrderSort sortIndex);
+    void ExecuteGraphOrderSort(GraphOrderSort sortOrder);
 }
