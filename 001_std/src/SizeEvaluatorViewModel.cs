@@ -93,7 +93,7 @@ public partial class SizeEvaluatorViewModel : BaseViewModel
             // Commands are created lazily on first access and reused, so bindings always see the
             // same instance.
             if (_rcPrev == null)
-                _rcPrev = new CommandHandler(new Action<object>(ExecutePrevCommand), new Func<bool>(CanExecutePrevCommand));
+                _rcPrev = new CommandHandler(ExecutePrevCommand, CanExecutePrevCommand);
             return _rcPrev;
         }
     }
@@ -103,7 +103,7 @@ public partial class SizeEvaluatorViewModel : BaseViewModel
         get
         {
             if (_rcNext == null)
-                _rcNext = new CommandHandler(new Action<object>(ExecuteNextCommand), new Func<bool>(CanExecuteNextCommand));
+                _rcNext = new CommandHandler(ExecuteNextCommand, CanExecuteNextCommand);
             return _rcNext;
         }
     }
@@ -113,7 +113,7 @@ public partial class SizeEvaluatorViewModel : BaseViewModel
         get
         {
             if (_rcSelectAll == null)
-                _rcSelectAll = new CommandHandler(new Action<object>(ExecuteSelectAllCommand), (Func<bool>)null);
+                _rcSelectAll = new CommandHandler(ExecuteSelectAllCommand, null);
             return _rcSelectAll;
         }
     }
@@ -123,7 +123,7 @@ public partial class SizeEvaluatorViewModel : BaseViewModel
         get
         {
             if (_rcSelectCategories == null)
-                _rcSelectCategories = new CommandHandler(new Action<object>(ExecuteSelectCategoriesCommand), (Func<bool>)null);
+                _rcSelectCategories = new CommandHandler(ExecuteSelectCategoriesCommand, null);
             return _rcSelectCategories;
         }
     }

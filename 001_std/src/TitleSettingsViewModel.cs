@@ -10,15 +10,15 @@ public class TitleSettingsViewModel : TextSettingsViewModel
     /// </summary>
     private unsafe std.BhdHandle* _ptr;
 
-    bool _isHorizontalLocationDefault;
+    bool _isHorizontalLocationsSet;
     public bool isHorizontalLocationsSet
     {
-        get { return _isHorizontalLocationDefault; }
+        get { return _isHorizontalLocationsSet; }
         set {
             // Raises the change only when the value actually differs, so bindings do not loop.
-            if (_isHorizontalLocationDefault != value)
+            if (_isHorizontalLocationsSet != value)
             {
-                _isHorizontalLocationDefault = value;
+                _isHorizontalLocationsSet = value;
                 raise_PropertyChanged(this, new PropertyChangedEventArgs("isHorizontalLocationsSet"));
             }
             return;
