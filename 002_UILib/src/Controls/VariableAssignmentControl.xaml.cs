@@ -28,7 +28,7 @@ public partial class VariableAssignmentControl : UserControl
     private Point _dragPreviewOffset;
     private bool _isDragPreviewPopupStyleFixed = false; // 记录拖拽popup预览弹窗样式是否已经修复过了，防止重复修复导致递归
 
-    private static string DragFromAvailableDataObjectTitle = "VACDrag";
+    private static string DragDataFormat = "VACDrag";
 
     public VariableAssignmentControl()
     {
@@ -144,14 +144,14 @@ public partial class VariableAssignmentControl : UserControl
     private void RemoveVariableButton_Click(object sender, EventArgs e)
     {
         var removeButton = sender as FrameworkElement;
-        DependencyObject vTree = VisualTreeHelper.GetParent(removeButton);
-        while (vTree != null)
+        DependencyObject ancestor = VisualTreeHelper.GetParent(removeButton);
+        while (ancestor != null)
         {
-            if (vTree is ItemsPresenter)
+            if (ancestor is ItemsPresenter)
                 break;
-            vTree = VisualTreeHelper.GetParent(vTree);
+            ancestor = VisualTreeHelper.GetParent(ancestor);
         }
-        var varContainer = vTree as FrameworkElement;
+        var varContainer = ancestor as FrameworkElement;
         var groupVM = varContainer.DataContext as VariableContainerInfo;
         var dataset = removeButton?.DataContext as DatasetInfoEx;
         if (groupVM != null && dataset != null)
@@ -582,7 +582,7 @@ public partial class VariableAssignmentControl : UserControl
                     // Source is null for drags from the available list; drop handlers and
                     // OnLeftDropOver use this to tell them apart from moves between groups.
                     var dragInfo = new DragInfo() { DraggedDS = draggedDS, Source = null};
-                    DragDrop.DoDragDrop(listBox, new DataObject(DragFromAvailableDataObjectTitle, dragInfo), DragDropEffects.Move);
+                    DragDrop.DoDragDrop(listBox, new DataObject(DragDataFormat, dragInfo), DragDropEffects.Move);
 					(Resources["DragPreviewPopup"] as Popup)!.IsOpen = false;
 				}
             }
@@ -602,7 +602,7 @@ public partial class VariableAssignmentControl : UserControl
 	private void OnRightDragOver(object sender, DragEventArgs e)
 	{
 		var listBox = sender as ListBox;
-		var dragInfo = e.Data.GetData(DragFromAvailableDataObjectTitle) as DragInfo;
+		var dragInfo = e.Data.GetData(DragDataFormat) as DragInfo;
 		var groupVM = listBox!.DataContext as VariableContainerInfo;
 		bool valid = groupVM is not null && dragInfo is not null
             && groupVM.CanDrop(dragInfo.DraggedDS.ItemId, ReferenceEquals(groupVM, dragInfo.Source));
@@ -623,7 +623,7 @@ public partial class VariableAssignmentControl : UserControl
 			valid = false;
 		}
 		if (dragItem == null)
-			dragItem = listBox as FrameworkElement;
+			dragItem = listBox;
 		if (dragItem is not null)
 		{
 			listBox.IsManipulationEnabled = valid;
@@ -637,7 +637,7 @@ public partial class VariableAssignmentControl : UserControl
 	{
 		var listBox = sender as ListBox;
 		if (listBox == null) return;
-		var dragInfo = e.Data.GetData(DragFromAvailableDataObjectTitle) as DragInfo;
+		var dragInfo = e.Data.GetData(DragDataFormat) as DragInfo;
 		var groupVM = listBox.DataContext as VariableContainerInfo;
 		if (groupVM is not null && dragInfo is not null)
 		{
@@ -657,11 +657,11 @@ public partial class VariableAssignmentControl : UserControl
 				if (insertItem is null || insertItem.ItemId != dragInfo.DraggedDS.ItemId)
 				{
 					dragInfo.Source!.Remove(dragInfo.DraggedDS, false);
-					var todoIndex = groupVM.SelectedVariables.IndexOf(insertItem!);
+					var insertIndex = groupVM.SelectedVariables.IndexOf(insertItem!);
 					// With no hovered item, IndexOf returns -1 and the item is appended.
-					if (todoIndex < 0)
-						todoIndex = groupVM.SelectedVariables.Count;
-					groupVM.Drop(dragInfo.DraggedDS, todoIndex);
+					if (insertIndex < 0)
+						insertIndex = groupVM.SelectedVariables.Count;
+					groupVM.Drop(dragInfo.DraggedDS, insertIndex);
                 }
 			}
 		}
@@ -717,7 +717,7 @@ public partial class VariableAssignmentControl : UserControl
                 {
                     ShowDragItemPreviewPopupForItem(listBoxItem);
                     var dragInfo = new DragInfo() { DraggedDS = draggedDS, Source = _dragContainer};
-                    DragDrop.DoDragDrop(listBox!, new DataObject(DragFromAvailableDataObjectTitle, dragInfo), DragDropEffects.Move);
+                    DragDrop.DoDragDrop(listBox!, new DataObject(DragDataFormat, dragInfo), DragDropEffects.Move);
 					(Resources["DragPreviewPopup"] as Popup)!.IsOpen = false;
 				}
 			}
@@ -766,7 +766,7 @@ public partial class VariableAssignmentControl : UserControl
     private void OnLeftDrop(object sender, DragEventArgs e)
     {
         var vm = DataContext as VariablesControlViewModel;
-        var dragInfo = e.Data.GetData(DragFromAvailableDataObjectTitle) as DragInfo;
+        var dragInfo = e.Data.GetData(DragDataFormat) as DragInfo;
         if (dragInfo is null || vm is null)
             return;
         // Dropping a group item back on the available list removes it from its group. Drags from
@@ -776,7 +776,7 @@ public partial class VariableAssignmentControl : UserControl
 
     private void OnLeftDropOver(object sender, DragEventArgs e)
     {
-		var dragInfo = e.Data.GetData(DragFromAvailableDataObjectTitle) as DragInfo;
+		var dragInfo = e.Data.GetData(DragDataFormat) as DragInfo;
         // Only items dragged out of a group may be dropped here.
         if (dragInfo is null || dragInfo.Source is null)
 			e.Effects = DragDropEffects.None;
@@ -800,9 +800,9 @@ public partial class VariableAssignmentControl : UserControl
 		var mainElement = popup.Child as Border;
 		// The first visual child is the item's content presenter. Its PART_DragPreviewRoot, when
 		// present, limits the preview to the item content.
-		var contentPrensenter = dragElement is null ? null : VisualTreeHelper.GetChild(dragElement, 0) as FrameworkElement;
-		FrameworkElement? ele = contentPrensenter?.FindName("PART_DragPreviewRoot") as FrameworkElement;
-		FrameworkElement? dragItemContent = ele == null ? dragElement : ele;
+		var contentPresenter = dragElement is null ? null : VisualTreeHelper.GetChild(dragElement, 0) as FrameworkElement;
+		FrameworkElement? previewRoot = contentPresenter?.FindName("PART_DragPreviewRoot") as FrameworkElement;
+		FrameworkElement? dragItemContent = previewRoot == null ? dragElement : previewRoot;
 		if (dragItemContent is not null && popup is not null && mainElement is not null)
 		{
 			// An element that has not been laid out, such as a virtualized container, is measured
