@@ -19,11 +19,11 @@ namespace UILib.Controls
 {
     public partial class TransformEditor : UserControl, INotifyPropertyChanged
     {
-        private ObservableCollection<Suggestion> _suggestion_List;
+        private ObservableCollection<Suggestion> _suggestionList;
         public TransformEditor()
         {
-            _suggestion_List = new ObservableCollection<Suggestion>();
-            FilteredSuggestionsNames = CollectionViewSource.GetDefaultView(_suggestion_List);
+            _suggestionList = new ObservableCollection<Suggestion>();
+            FilteredSuggestionsNames = CollectionViewSource.GetDefaultView(_suggestionList);
             FilteredSuggestionsNames.Filter = CollectionViewSource_Filter;
             // The filtered view is set up before InitializeComponent so the popup list binding
             // finds it already present.
@@ -82,8 +82,7 @@ namespace UILib.Controls
             {
                 int newPos = viewModel.InsertLexema(type, str, caretPos);
                 Update_toEdit();
-                TextPointer newCaretPos = PositionToPointer(editor.Document.Blocks.FirstBlock as Paragraph, newPos);
-                editor.CaretPosition = newCaretPos;
+                editor.CaretPosition = PositionToPointer(editor.Document.Blocks.FirstBlock as Paragraph, newPos);
                 if (type == TransformContext.Type.FunctionName)
                 {
                     // The recent-functions list is reached by reflection, so the DataContext only
@@ -92,7 +91,7 @@ namespace UILib.Controls
                     if (prop != null)
                     {
                         object value = prop.GetValue(DataContext);
-                        if (value != null && value is IFunctionDescription func)
+                        if (value is IFunctionDescription func)
                         {
                             func.AddRecent(str);
                         }
@@ -147,7 +146,7 @@ namespace UILib.Controls
         public static TextPointer PositionToPointer(Paragraph text, int pos)
         {
             int length = 0;
-            TextPointer end_pointer = text.ContentEnd;
+            TextPointer pointer = text.ContentEnd;
             for (Inline inline = text.Inlines.FirstInline; inline != null; inline = inline.NextInline)
             {
                 int inlineLength = new TextRange(inline.ContentStart, inline.ContentEnd).Text.Length;
@@ -155,12 +154,12 @@ namespace UILib.Controls
                 // the next inline.
                 if (pos >= length && pos < length + inlineLength)
                 {
-                    end_pointer = inline.ContentStart.GetPositionAtOffset(pos - length);
+                    pointer = inline.ContentStart.GetPositionAtOffset(pos - length);
                     break;
                 }
                 length += inlineLength;
             }
-            return end_pointer;
+            return pointer;
         }
 
 
@@ -175,9 +174,9 @@ namespace UILib.Controls
             // The handler moves from the old DataContext to the new one.
             if (e.OldValue is INotifyPropertyChanged oldViewModel)
                 oldViewModel.PropertyChanged -= TransformEditor_PropertyChanged;
-            if (DataContext is INotifyPropertyChanged viewModel)
+            if (DataContext is INotifyPropertyChanged newViewModel)
             {
-                viewModel.PropertyChanged += TransformEditor_PropertyChanged;
+                newViewModel.PropertyChanged += TransformEditor_PropertyChanged;
                 initLists();
             }
 
@@ -215,8 +214,7 @@ namespace UILib.Controls
                         object value = prop.GetValue(sender);
                         if( value != null)
                         { 
-                            string val = value.ToString();
-                            InsertString(TransformContext.Type.Variable, val);
+                            InsertString(TransformContext.Type.Variable, value.ToString());
                         }
                     }
                 }
@@ -226,17 +224,17 @@ namespace UILib.Controls
                 // Entering or leaving edit mode resets the edited flag and reloads the suggestions
                 // from scratch.
                 HasEditedSinceEnter = false;
-                _suggestion_List.Clear();
+                _suggestionList.Clear();
 
-                var tr = UILib.Common.VisualHelpes.FindAncestor<UILib.Inspector.DataSheet.DataSheetInspectorPanel>(this, 10);
-                if (tr != null)
+                var inspectorPanel = UILib.Common.VisualHelpes.FindAncestor<UILib.Inspector.DataSheet.DataSheetInspectorPanel>(this, 10);
+                if (inspectorPanel != null)
                 {
-                    tr.UpdateDatasetInfo(null);
+                    inspectorPanel.UpdateDatasetInfo(null);
                 }
                 initLists();
 
-                if (tr != null)
-                    tr.border_webBrowser.Visibility = System.Windows.Visibility.Collapsed;
+                if (inspectorPanel != null)
+                    inspectorPanel.border_webBrowser.Visibility = System.Windows.Visibility.Collapsed;
 
                 PropertyInfo prop = DataContext.GetType().GetProperty(e.PropertyName);
                 if (prop != null)
@@ -261,10 +259,10 @@ namespace UILib.Controls
         {
             if (DataContext != null)
             {
-                UILib.Inspector.DataSheet.DataSheetInspectorPanel tr = UILib.Common.VisualHelpes.FindAncestor<UILib.Inspector.DataSheet.DataSheetInspectorPanel>(this, 10);
-                if (tr != null)
+                UILib.Inspector.DataSheet.DataSheetInspectorPanel inspectorPanel = UILib.Common.VisualHelpes.FindAncestor<UILib.Inspector.DataSheet.DataSheetInspectorPanel>(this, 10);
+                if (inspectorPanel != null)
                 {
-                    tr.UpdateDatasetInfo(null);
+                    inspectorPanel.UpdateDatasetInfo(null);
                 }
 
                 var prop = DataContext.GetType().GetProperty("IsTransformEditMode");
@@ -274,30 +272,30 @@ namespace UILib.Controls
                     if (value != null)
                     {
                         bool isTransformEditMode = (bool)value;
-                        var prop2 = DataContext.GetType().GetProperty("DataSets");
+                        var dataSetsProp = DataContext.GetType().GetProperty("DataSets");
 
                         if (isTransformEditMode)
                         {
-                            if (tr != null)
+                            if (inspectorPanel != null)
                             {
-                                var prop1 = DataContext.GetType().GetProperty("Suggestions");
-                                if (prop1 != null)
+                                var suggestionsProp = DataContext.GetType().GetProperty("Suggestions");
+                                if (suggestionsProp != null)
                                 {
                                     // The list is cleared first, so calling this twice lists
                                     // every suggestion once.
-                                    if (prop1.GetValue(DataContext) is System.Collections.Generic.ICollection<Suggestion> tmp)
+                                    if (suggestionsProp.GetValue(DataContext) is System.Collections.Generic.ICollection<Suggestion> suggestions)
                                     {
-                                        _suggestion_List.Clear();
-                                        foreach (var i in tmp)
-                                            _suggestion_List.Add(i);
+                                        _suggestionList.Clear();
+                                        foreach (var item in suggestions)
+                                            _suggestionList.Add(item);
                                     }
                                 }
 
-                                if (prop2 != null)
+                                if (dataSetsProp != null)
                                 {
-                                    if (prop2.GetValue(DataContext) is System.Collections.Generic.ICollection<DatasetInfoWithKey> values)
+                                    if (dataSetsProp.GetValue(DataContext) is System.Collections.Generic.ICollection<DatasetInfoWithKey> values)
                                     {
-                                        tr.UpdateDatasetInfo(values);
+                                        inspectorPanel.UpdateDatasetInfo(values);
                                     }
                                 }
                             }
@@ -349,10 +347,10 @@ namespace UILib.Controls
                         viewModel.UpdateData(newText, newText.ContentStart);
                     }
 
-                    int nowText = (text != null) ? new TextRange(text.ContentStart, text.ContentEnd).Text.Length : 0;
+                    int textLength = (text != null) ? new TextRange(text.ContentStart, text.ContentEnd).Text.Length : 0;
                     // Only a change in length counts here, so a replacement with the same length
                     // does not open the popup.
-                    bool isChanged = textBeforeUpdate.Length != nowText;
+                    bool isChanged = textBeforeUpdate.Length != textLength;
 
                     TrackChanges();
 
@@ -361,7 +359,7 @@ namespace UILib.Controls
                     suggestion.Placement = PlacementMode.Absolute;
                     // The popup opens only for non-empty text that changed length and has at least
                     // one matching suggestion.
-                    suggestion.IsOpen = nowText > 0 
+                    suggestion.IsOpen = textLength > 0 
                         && isChanged
                         && !FilteredSuggestionsNames.IsEmpty;
 
@@ -485,9 +483,9 @@ namespace UILib.Controls
         /// current window-clause scope. Keys are compared as they are, so keyword, variable and
         /// function keys must be upper case to match.
         /// </summary>
-        private bool CollectionViewSource_Filter(object list_item)
+        private bool CollectionViewSource_Filter(object item)
         {
-            if (list_item is Suggestion sitem)
+            if (item is Suggestion sitem)
             {
                 string lexema = context.lexema.ToUpper();
                 var windowScope = this.context.windowScope;
@@ -674,10 +672,10 @@ namespace UILib.Controls
                         Paragraph text = editor.Document.Blocks.FirstBlock as Paragraph;
                         // Steps back by the caret's place in the lexema so that the selected
                         // suggestion replaces the whole lexema, wherever the caret sits in it.
-                        int whereStart = PointerToPosition(text, caretPos) - viewModel.Context.posInLexema;
-                        TextPointer whereStartPtr = PositionToPointer(text, whereStart);
-                        if (whereStartPtr != null)
-                            editor.Selection.Select(whereStartPtr, PositionToPointer(text, whereStart + lexema.Length));
+                        int lexemaStart = PointerToPosition(text, caretPos) - viewModel.Context.posInLexema;
+                        TextPointer lexemaStartPtr = PositionToPointer(text, lexemaStart);
+                        if (lexemaStartPtr != null)
+                            editor.Selection.Select(lexemaStartPtr, PositionToPointer(text, lexemaStart + lexema.Length));
                         editor.Selection.Text = "";
 
                         // The view model has to take the edited paragraph before InsertString,
@@ -771,11 +769,11 @@ namespace UILib.Controls
             if (editor.IsKeyboardFocused)
                 Keyboard.ClearFocus();
 
-            var tr = UILib.Common.VisualHelpes.FindAncestor<UILib.Inspector.DataSheet.DataSheetInspectorPanel>(this, 10);
-            if (tr != null)
+            var inspectorPanel = UILib.Common.VisualHelpes.FindAncestor<UILib.Inspector.DataSheet.DataSheetInspectorPanel>(this, 10);
+            if (inspectorPanel != null)
             {
-                tr.searchVariable.Text = "";
-                tr.searchFunction.Text = "";
+                inspectorPanel.searchVariable.Text = "";
+                inspectorPanel.searchFunction.Text = "";
             }
         }
     }
