@@ -209,9 +209,9 @@ namespace UILib.Controls
                 // becomes "sch", caret at 1.
                 if (_contentViewer.SelectionLength != 0)
                 {
-                    int t = _contentViewer.SelectionStart;
-                    _contentViewer.Text = _contentViewer.Text.Remove(t, _contentViewer.SelectionLength);
-                    _contentViewer.CaretIndex = t;
+                    int selectionStart = _contentViewer.SelectionStart;
+                    _contentViewer.Text = _contentViewer.Text.Remove(selectionStart, _contentViewer.SelectionLength);
+                    _contentViewer.CaretIndex = selectionStart;
                     e.Handled = true;
                 }
             }
@@ -225,32 +225,32 @@ namespace UILib.Controls
         private void SearchButton_Click(object sender, RoutedEventArgs e)
         {
             // show recent searches
-            ContextMenu m = new ContextMenu();
-            MenuItem mi = new MenuItem();
+            ContextMenu menu = new ContextMenu();
+            MenuItem menuItem = new MenuItem();
             if (_historyList.Count == 0)
             {
-                mi.Header = "No Recent Searches";
-                mi.IsEnabled = false;
-                m.Items.Add(mi);
+                menuItem.Header = "No Recent Searches";
+                menuItem.IsEnabled = false;
+                menu.Items.Add(menuItem);
             }
             if (_historyList.Count > 0)
             {
-                foreach (string h in _historyList)
+                foreach (string entry in _historyList)
                 {
-                    MenuItem m2 = new MenuItem();
-                    m2.Header = h;
-                    m2.Click += new RoutedEventHandler(HistoryItem_Click);
-                    m.Items.Add(m2);
+                    MenuItem historyItem = new MenuItem();
+                    historyItem.Header = entry;
+                    historyItem.Click += new RoutedEventHandler(HistoryItem_Click);
+                    menu.Items.Add(historyItem);
                 }
-                m.Items.Add(new Separator());
-                mi = new MenuItem();
-                mi.Header = "Clear Recent Searches";
-                mi.IsEnabled = _historyList.Count > 0;
-                if (mi.IsEnabled)
-                    mi.Click += new RoutedEventHandler(ClearHistoryMenuItem_Click);
-                m.Items.Add(mi);
+                menu.Items.Add(new Separator());
+                menuItem = new MenuItem();
+                menuItem.Header = "Clear Recent Searches";
+                menuItem.IsEnabled = _historyList.Count > 0;
+                if (menuItem.IsEnabled)
+                    menuItem.Click += new RoutedEventHandler(ClearHistoryMenuItem_Click);
+                menu.Items.Add(menuItem);
             }
-            m.IsOpen = true;
+            menu.IsOpen = true;
         }
 
         private void ContentViewer_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
