@@ -130,8 +130,7 @@ namespace UILib.Controls
             Color color = Color;
             // Inverse of the percentage formula with rounding: 50% gives 127.5 + 0.5 = 128, 0%
             // gives 255.
-            byte a = (byte)((1.0 - ColorTransparency / 100.0) * 255 + 0.5);
-            color.A = a;
+            color.A = (byte)((1.0 - ColorTransparency / 100.0) * 255 + 0.5);
             Color = color;
             // Only ColorARGB is written back; ColorTransparency keeps the value the caller set
             // rather than one recomputed from the rounded alpha.
