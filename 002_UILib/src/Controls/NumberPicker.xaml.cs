@@ -204,18 +204,18 @@ namespace UILib.Controls
             // Skipped while ValueField_Apply assigns Value, so the typed text stays as entered
             // unless Apply redraws it itself.
             if (_ignoreChange) return;
-            string s = string.Empty;
+            string text = string.Empty;
             // Display precedence is OutRangeText for a value outside the limits, then the
             // converter, then FormatString. A NaN value with no converter shows an empty box.
             if ((val < MinValue || val > MaxValue) && !string.IsNullOrEmpty(OutRangeText))
-                s = OutRangeText;
+                text = OutRangeText;
             else if (NumToStringConverter != null)
-                s = (string)NumToStringConverter.Convert(val, typeof(string), null, System.Globalization.CultureInfo.CurrentCulture);
+                text = (string)NumToStringConverter.Convert(val, typeof(string), null, System.Globalization.CultureInfo.CurrentCulture);
             else if (!double.IsNaN(val))
-                s = val.ToString(FormatString);
+                text = val.ToString(FormatString);
 
             _ignoreChange = true;
-            ValueField.Text = s;
+            ValueField.Text = text;
             _ignoreChange = false;
         }
 
@@ -242,19 +242,19 @@ namespace UILib.Controls
             double val = 0;
             // A FormatString starting with 'P' shows the value times 100, so typed text is read
             // back in the same scale: "25 %" becomes 0.25.
-            bool ispercent = FormatString[0] == 'P';
+            bool isPercent = FormatString[0] == 'P';
             // Takes the first number found in the text, with the culture's decimal separator that
             // the value is shown with, so "width 12.5 px" yields 12.5.
             Regex regex = new Regex(@"[+-]?([0-9]*" + Regex.Escape(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator) + ")?[0-9]+");
-            var m = regex.Match(str);
+            var match = regex.Match(str);
             // Text with no number redraws the kept value and leaves it as it is.
-            if (m.Success)
+            if (match.Success)
             {
-                if (!double.TryParse(m.Value, out val) && str.Length > 0) { OnValueChanged(Value); return; }
+                if (!double.TryParse(match.Value, out val) && str.Length > 0) { OnValueChanged(Value); return; }
             }
             else if (str.Length > 0) { OnValueChanged(Value); return; }
 
-            if (ispercent) val /= 100;
+            if (isPercent) val /= 100;
 
             bool hasOutBoundErr = false;
             if (val > MaxValue) { val = MaxValue; hasOutBoundErr = true; }
@@ -267,7 +267,7 @@ namespace UILib.Controls
 
             // The Value callback was suppressed above. So the text is redrawn only when the number
             // was clamped, changed on assignment, or scaled as a percentage.
-            if (hasOutBoundErr | ispercent) OnValueChanged(Value);
+            if (hasOutBoundErr | isPercent) OnValueChanged(Value);
         }
 
         private void ValueField_LostFocus(object sender, RoutedEventArgs e)
