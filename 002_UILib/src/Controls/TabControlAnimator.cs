@@ -68,10 +68,10 @@ namespace UILib.Controls
         private void OnPanelSet(TabPanel? tabPanel)
         {
             // The handlers are attached to the panel's parent and never removed.
-            if (tabPanel?.Parent is FrameworkElement fe)
+            if (tabPanel?.Parent is FrameworkElement panelParent)
             {
-                fe.SizeChanged += TabPanel_SizeUpdated;
-                fe.LayoutUpdated += TabPanel_LayoutUpdated;
+                panelParent.SizeChanged += TabPanel_SizeUpdated;
+                panelParent.LayoutUpdated += TabPanel_LayoutUpdated;
             }
         }
 
@@ -85,14 +85,14 @@ namespace UILib.Controls
             _animation.Cancel();
 
             // jump to end
-            var fe = SelectedTab;
-            if (fe == null) return;
+            var selectedTab = SelectedTab;
+            if (selectedTab == null) return;
 
             // Positions are measured in the underline's parent's coordinates, the same space
             // AdjustToItem uses.
-            var pt = fe.TransformToAncestor((Visual)(UnderlineElement.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            var pt = selectedTab.TransformToAncestor((UnderlineElement.Parent as FrameworkElement)!).Transform(new Point(0, 0));
             _endLeft = pt.X;
-            _endRight = _endLeft + fe.ActualWidth;
+            _endRight = _endLeft + selectedTab.ActualWidth;
             AdjustProgress(1);
         }
 
@@ -104,24 +104,24 @@ namespace UILib.Controls
         private void AdjustToItem(TabItem? newItem)
         {
             if (newItem == null) return;
-            var ue = UnderlineElement;
-            if (ue == null) return;
+            var underline = UnderlineElement;
+            if (underline == null) return;
 
             // When the TabControl is not loaded yet, the slide is skipped and the underline is
             // placed once loading is done.
-            var tc = VisualHelpes.FindAncestor<TabControl>(newItem);
-            if (tc != null && !tc.IsLoaded)
+            var tabControl = VisualHelpes.FindAncestor<TabControl>(newItem);
+            if (tabControl != null && !tabControl.IsLoaded)
             {
                 // if not loaded yet, wait for loading, or new item positions may not be true.
-                tc.Loaded += OnTabCtrlLoaded;
+                tabControl.Loaded += OnTabCtrlLoaded;
                 return;
             }
 
-            var pt = ue.TransformToAncestor((Visual)(ue.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            var pt = underline.TransformToAncestor((underline.Parent as FrameworkElement)!).Transform(new Point(0, 0));
             _startLeft = pt.X;
             _startRight = _startLeft + UnderlineElement.ActualWidth;
 
-            pt = newItem.TransformToAncestor((Visual)(ue.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            pt = newItem.TransformToAncestor((underline.Parent as FrameworkElement)!).Transform(new Point(0, 0));
             _endLeft = pt.X;
             _endRight = _endLeft + newItem.ActualWidth;
             _animation.Start();
@@ -130,9 +130,9 @@ namespace UILib.Controls
         private void OnTabCtrlLoaded(object? sender, RoutedEventArgs e)
         {
             // move to first item now.
-            if (sender is TabControl tc)
+            if (sender is TabControl tabControl)
             {
-                tc.Loaded -= OnTabCtrlLoaded;
+                tabControl.Loaded -= OnTabCtrlLoaded;
             }
 
 
@@ -140,10 +140,10 @@ namespace UILib.Controls
             var firstItem = (sender as TabControl)!.SelectedItem as TabItem;
             if (firstItem == null) return;
 
-            var ue = UnderlineElement;
-            var pt = firstItem.TransformToAncestor((Visual)(ue.Parent as FrameworkElement)!).Transform(new Point(0, 0));
-            ue.Width = firstItem.ActualWidth;
-            ue.Margin = new Thickness(pt.X, 0, 0, 0);
+            var underline = UnderlineElement;
+            var pt = firstItem.TransformToAncestor((underline.Parent as FrameworkElement)!).Transform(new Point(0, 0));
+            underline.Width = firstItem.ActualWidth;
+            underline.Margin = new Thickness(pt.X, 0, 0, 0);
         }
 
         /// <summary>
@@ -152,28 +152,28 @@ namespace UILib.Controls
         /// </summary>
         private void AdjustProgress(double p)
         {
-            double t1, t2;
+            double leftProgress, rightProgress;
             if (_startLeft < _endLeft)
             {
-                t1 = p * p;
+                leftProgress = p * p;
                 p = 1.0 - p;
-                t2 = 1.0 - (p * p);
+                rightProgress = 1.0 - (p * p);
             }
             else
             {
-                t2 = p * p;
+                rightProgress = p * p;
                 p = 1.0 - p;
-                t1 = 1.0 - (p * p);
+                leftProgress = 1.0 - (p * p);
             }
 
-            double left = _startLeft + (_endLeft - _startLeft) * t1;
-            double right = _startRight + (_endRight - _startRight) * t2;
+            double left = _startLeft + (_endLeft - _startLeft) * leftProgress;
+            double right = _startRight + (_endRight - _startRight) * rightProgress;
 
-            var ue = UnderlineElement;
+            var underline = UnderlineElement;
             // Width stays at least 1 so the underline never collapses or goes negative while it
             // moves.
-            ue.Width = Math.Max(1, right - left);
-            ue.Margin = new Thickness(left, 0, 0, 0);
+            underline.Width = Math.Max(1, right - left);
+            underline.Margin = new Thickness(left, 0, 0, 0);
         }
     }
 }
