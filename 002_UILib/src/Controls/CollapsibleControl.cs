@@ -167,7 +167,7 @@ namespace UILib.Controls
             {
                 // Height starts at the current actual height, not a stored target, so an
                 // interrupted animation does not jump.
-                _hStart = _contentContainer!.ActualHeight;
+                _hStart = _contentContainer.ActualHeight;
                 if (isExpanded)
                 {
                     // The stored height is the container's actual height at collapse time; margins
@@ -178,7 +178,7 @@ namespace UILib.Controls
                 {
                     // The last item keeps a one-pixel line so its bottom border stays visible.
                     _hEnd = IsLast ? LINE_WIDTH : MIN_CONTENT_HEIGHT;
-                    _heightBeforeCollapse = _contentContainer!.ActualHeight;
+                    _heightBeforeCollapse = _contentContainer.ActualHeight;
                 }
             }
 
@@ -187,7 +187,7 @@ namespace UILib.Controls
             {
                 // A collapsed element has zero actual height and cannot be animated, so it must be
                 // visible before the height grows from 0.
-                _contentContainer!.Visibility = Visibility.Visible;
+                _contentContainer.Visibility = Visibility.Visible;
             }
 
             _helper.Start();
