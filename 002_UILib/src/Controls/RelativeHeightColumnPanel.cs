@@ -42,15 +42,15 @@ namespace UILib.Controls
             {
                 // Example: weights 1, 2, 1 with height 220 and Space 5. There are two gaps
                 // totalling 10, so 210 is split into 52.5, 105 and 52.5.
-                var heights = this.InternalChildren.Cast<UIElement>().Sum(c => (double?)c.GetValue(RelativeHeightProperty) ?? 1.0);
-                var nSpaces = this.InternalChildren.Count;
+                var totalRelativeHeight = this.InternalChildren.Cast<UIElement>().Sum(c => (double?)c.GetValue(RelativeHeightProperty) ?? 1.0);
+                var childCount = this.InternalChildren.Count;
                 // n children have n-1 gaps, and no children means no gap.
-                var totalSpace = this.Space * (nSpaces > 0 ? (nSpaces - 1) : 0);
+                var totalSpace = this.Space * (childCount > 0 ? (childCount - 1) : 0);
                 var currentY = 0.0;
                 foreach (UIElement child in this.InternalChildren)
                 {
                     var relativeHeight = (double?)child.GetValue(RelativeHeightProperty) ?? 1.0;
-                    var childHeight = Math.Max(0, availableSize.Height - totalSpace)* (relativeHeight / heights);
+                    var childHeight = Math.Max(0, availableSize.Height - totalSpace)* (relativeHeight / totalRelativeHeight);
                     child.Measure(new Size(availableSize.Width, childHeight));
                     currentY += childHeight + this.Space;
                 }
@@ -63,11 +63,11 @@ namespace UILib.Controls
 
         protected override Size ArrangeOverride(Size finalSize)
         {
-            var heights =
+            var totalRelativeHeight =
                 this.InternalChildren.Cast<UIElement>().Sum(c => (double?) c.GetValue(RelativeHeightProperty) ?? 1.0);
 
-            var nSpaces = this.InternalChildren.Count;
-            var totalSpace = this.Space * (nSpaces > 0 ? (nSpaces - 1) : 0);
+            var childCount = this.InternalChildren.Count;
+            var totalSpace = this.Space * (childCount > 0 ? (childCount - 1) : 0);
 
             var currentY = 0.0;
             foreach (UIElement child in this.InternalChildren)
@@ -75,7 +75,7 @@ namespace UILib.Controls
                 var relativeHeight = (double?) child.GetValue(RelativeHeightProperty) ?? 1.0;
                 // This must match the share computed in MeasureOverride, or children are arranged
                 // at a different height than they were measured with.
-                var childHeight = Math.Max(0, finalSize.Height - totalSpace)*(relativeHeight/heights);
+                var childHeight = Math.Max(0, finalSize.Height - totalSpace)*(relativeHeight/totalRelativeHeight);
 
                 child.Arrange(new Rect(0.0, currentY, finalSize.Width, childHeight));
 
