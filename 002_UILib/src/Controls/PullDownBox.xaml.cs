@@ -126,11 +126,10 @@ namespace UILib.Controls
         /// </summary>
         private void MenuItem_Click(object sender, RoutedEventArgs e)
         {
-            var origin = e.OriginalSource;
             // A source that is not a MenuItem sets SelectedItem to null. Only SelectedItem is
             // written here; the header shows CurrentValue, which changes only when set from
             // outside.
-            SelectedItem = (origin as MenuItem)?.DataContext;
+            SelectedItem = (e.OriginalSource as MenuItem)?.DataContext;
         }
     }
 }
