@@ -104,28 +104,28 @@ namespace UILib.Controls
             ContainerGrid.Columns = count;
             foreach (var item in items)
             {
-                ToggleButton tb;
+                ToggleButton button;
                 if (Mode == SelectionMode.Single)
                 {
-                    tb = new RadioButton() { GroupName = _groupName };
+                    button = new RadioButton() { GroupName = _groupName };
                 }
                 else
                 {
-                    tb = new CheckBox();
+                    button = new CheckBox();
                 }
-                tb.IsEnabled = item.IsItemEnabled;
-                tb.Style = Resources["ToggleButtonStyle"] as Style;
+                button.IsEnabled = item.IsItemEnabled;
+                button.Style = Resources["ToggleButtonStyle"] as Style;
                 // A Tag on the item overrides its position as the bit index and must parse as an
                 // int; without one, the position is used.
-                tb.Tag = item.Tag == null ? i : int.Parse(item.Tag.ToString());
-                tb.Content = item;
+                button.Tag = item.Tag == null ? i : int.Parse(item.Tag.ToString());
+                button.Content = item;
                 // The last segment gets no border, so no divider is drawn after it.
                 if (i == count - 1)
                 {
-                    tb.BorderThickness = new Thickness();
+                    button.BorderThickness = new Thickness();
                 }
 
-                ContainerGrid.Children.Add(tb);
+                ContainerGrid.Children.Add(button);
                 i++;
             }
             // A selection set before the items is shown on the new buttons.
@@ -140,17 +140,17 @@ namespace UILib.Controls
             if (_ignoreSelectionChange) return;
 
             _ignoreSelectionChange = true;
-            foreach (var c in ContainerGrid.Children)
+            foreach (var child in ContainerGrid.Children)
             {
-                if (c is ToggleButton tb)
+                if (child is ToggleButton button)
                 {
-                    int index = (int)tb.Tag;
+                    int index = (int)button.Tag;
                     ulong bitMask = (1UL << index);
-                    tb.IsChecked = (newValue & bitMask) != 0;
+                    button.IsChecked = (newValue & bitMask) != 0;
 
                     // In Single mode only the first checked button in child order stays checked;
                     // clearing the mask unchecks every later one, e.g. 0b110 checks only tag 1.
-                    if (tb.IsChecked == true && Mode == SelectionMode.Single)
+                    if (button.IsChecked == true && Mode == SelectionMode.Single)
                     {
                         newValue = 0;
                     }
@@ -163,34 +163,34 @@ namespace UILib.Controls
         {
             if (_ignoreSelectionChange) return;
 
-            var tb = sender as ToggleButton;
-            if (tb == null) return;
+            var button = sender as ToggleButton;
+            if (button == null) return;
 
-            int index = (int)tb.Tag;
+            int index = (int)button.Tag;
             // Tags must be in 0..31 because the mask is a uint.
             uint bitMask = (1U << index);
-            bool selected = (tb.IsChecked == true);
+            bool selected = (button.IsChecked == true);
 
             _ignoreSelectionChange = true;
-            uint items = SelectedItems;
+            uint selection = SelectedItems;
             switch (Mode)
             {
                 case SelectionMode.Single:
                     // Unchecking in Single mode leaves the value alone, since the RadioButton that
                     // was checked raises its own Checked event.
-                    if (selected) items = bitMask;
+                    if (selected) selection = bitMask;
                     break;
                 case SelectionMode.Multiple:
-                    if (selected) items |= bitMask;
-                    else items &= ~bitMask;
+                    if (selected) selection |= bitMask;
+                    else selection &= ~bitMask;
                     break;
             }
 
-            SelectedItems = items;
+            SelectedItems = selection;
             _ignoreSelectionChange = false;
             // If coercion or a binding changed the stored value, the buttons are synced to what
             // was actually kept.
-            if (SelectedItems != items) OnSelectionChanged(SelectedItems);
+            if (SelectedItems != selection) OnSelectionChanged(SelectedItems);
         }
     }
 }
