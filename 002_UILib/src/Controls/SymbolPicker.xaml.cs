@@ -42,7 +42,7 @@ namespace UILib.Controls
         }
 
         public static readonly DependencyProperty SelectedIndexProperty
-            = DependencyProperty.Register(nameof(SelectedIndex), typeof(int), typeof(SymbolPicker), new FrameworkPropertyMetadata((int)-1, (d, e) =>
+            = DependencyProperty.Register(nameof(SelectedIndex), typeof(int), typeof(SymbolPicker), new FrameworkPropertyMetadata(-1, (d, e) =>
             {
                 (d as SymbolPicker)?.OnSymbolIndexChanged(e);
             })
@@ -61,7 +61,7 @@ namespace UILib.Controls
             private set => SetValue(IsCustomCharPropertyKey, value);
         }
         private static readonly DependencyPropertyKey IsCustomCharPropertyKey
-            = DependencyProperty.RegisterReadOnly(nameof(IsCustomChar), typeof(bool), typeof(SymbolPicker), new PropertyMetadata((bool)false));
+            = DependencyProperty.RegisterReadOnly(nameof(IsCustomChar), typeof(bool), typeof(SymbolPicker), new PropertyMetadata(false));
         public static readonly DependencyProperty IsCustomCharProperty
             = IsCustomCharPropertyKey.DependencyProperty;
 
@@ -85,7 +85,7 @@ namespace UILib.Controls
             set => SetValue(HasNoneButtonProperty, value);
         }
         public static readonly DependencyProperty HasNoneButtonProperty
-            = DependencyProperty.Register("HasNoneButton", typeof(bool), typeof(SymbolPicker), new PropertyMetadata((bool)true));
+            = DependencyProperty.Register("HasNoneButton", typeof(bool), typeof(SymbolPicker), new PropertyMetadata(true));
 
         /// <summary>
         /// Gets or sets whether the symbol picker has "MORE" button.
@@ -96,7 +96,7 @@ namespace UILib.Controls
             set => SetValue(HasMoreProperty, value);
         }
         public static readonly DependencyProperty HasMoreProperty
-            = DependencyProperty.Register("HasMore", typeof(bool), typeof(SymbolPicker), new PropertyMetadata((bool)true));
+            = DependencyProperty.Register("HasMore", typeof(bool), typeof(SymbolPicker), new PropertyMetadata(true));
 
 
         private bool _disableNtf = false;
@@ -122,19 +122,19 @@ namespace UILib.Controls
 
         private void ToggleButton_CheckedChanged(object sender, RoutedEventArgs e)
         {
-            var rb = sender as ToggleButton;
-            if (rb == null) return;
+            var button = sender as ToggleButton;
+            if (button == null) return;
             // Hidden buttons are ignored, so a button that is checked while collapsed cannot
             // change the selection.
-            if (rb.IsChecked == true && rb.IsVisible)
+            if (button.IsChecked == true && button.IsVisible)
             {
-                int v = (int)rb.DataContext;
-                SelectedIndex = v;
+                int index = (int)button.DataContext;
+                SelectedIndex = index;
                 // If the value did not stick, for example because a binding rejected it, the
                 // button is unchecked again so it does not show a choice that was not kept.
-                if (SelectedIndex != v)
+                if (SelectedIndex != index)
                 {
-                    rb.IsChecked = false;
+                    button.IsChecked = false;
                 }
             }
         }
@@ -143,7 +143,6 @@ namespace UILib.Controls
             // Runs before the re-entry guard so IsCustomChar always follows the current index.
             IsCustomChar = (int)e.NewValue == CustomCharIndex;
             if (_disableNtf) return;
-            int v = (int)e.NewValue;
 
             _disableNtf = true;
             _disableNtf = false;
