@@ -12,7 +12,7 @@ namespace UILib.Controls
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return ((int)value < 53 ? Visibility.Collapsed : Visibility.Visible);
+            return ((int)value < SymbolPicker.CustomCharIndex ? Visibility.Collapsed : Visibility.Visible);
         }
         
         /// <summary>
