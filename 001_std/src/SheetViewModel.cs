@@ -206,7 +206,7 @@ public class SheetViewModel : BaseViewModel, DataSheetInspectorPanel.IVariableTi
         notifyPropertyChanged(nameof(TransformDefinition));
     }
 
-    public void SetTransformEdiMode()
+    public void SetTransformEditMode()
     {
         IsTransformEditMode = true;
     }
@@ -266,7 +266,7 @@ public class SheetViewModel : BaseViewModel, DataSheetInspectorPanel.IVariableTi
 
     private void insertInTransform(string text)
     {
-        SetTransformEdiMode();
+        SetTransformEditMode();
         AddColumnLetter = text;
         notifyPropertyChanged(nameof(AddColumnLetter));
     }

@@ -61,7 +61,7 @@ namespace UILib.Controls
 
             int InsertLexema(TransformContext.Type type, string lexema, TextPointer pointer);
 
-            void SetTransformEdiMode();
+            void SetTransformEditMode();
         }
 
 
@@ -102,11 +102,11 @@ namespace UILib.Controls
                 editor.Selection.Text = str;
         }
 
-        public void SetTransformEdiMode()
+        public void SetTransformEditMode()
         {
             if (viewModel != null)
             {
-                viewModel.SetTransformEdiMode();
+                viewModel.SetTransformEditMode();
             }
             Keyboard.Focus(editor);
         }
@@ -550,7 +550,7 @@ namespace UILib.Controls
 
         private void edit_transform_button_Click(object sender, RoutedEventArgs e)
         {
-            this.SetTransformEdiMode();
+            this.SetTransformEditMode();
         }
 
         private void editor_PreviewTextInput(object sender, TextCompositionEventArgs e)

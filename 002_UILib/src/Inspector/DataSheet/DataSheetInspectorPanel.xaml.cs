@@ -705,7 +705,7 @@ namespace UILib.Inspector.DataSheet
 
         private void add_transform_button_Click(object sender, RoutedEventArgs e)
         {
-            this.editor_transform.SetTransformEdiMode();
+            this.editor_transform.SetTransformEditMode();
         }
 
         private void root_PreviewKeyDown(object sender, KeyEventArgs e)
