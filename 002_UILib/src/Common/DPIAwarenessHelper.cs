@@ -88,9 +88,9 @@ namespace UILib.Common
             }
             // Scales from WPF's reported DPI to the stored one: WPF at 1.0 on a 1.5 monitor gives
             // a 1.5 transform.
-            DpiScale curentDpi = VisualTreeHelper.GetDpi(host);
+            DpiScale currentDpi = VisualTreeHelper.GetDpi(host);
             var previousDpi = _hostsMap[host];
-            UpdateHostScaleTransform(host, curentDpi, previousDpi);
+            UpdateHostScaleTransform(host, currentDpi, previousDpi);
             host.Unloaded += Host_Unloaded;
             // The handler removes itself, so this runs once per Attach.
             host.Loaded -= Host_Loaded;
@@ -161,14 +161,14 @@ namespace UILib.Common
         public static void UpdateDPI(FrameworkElement host, double dpiX, double dpiY)
         {
             // Raw DPI divided by 96 gives the scale: 144 DPI becomes 1.5.
-            var previousDpi = new DpiScale(dpiX / USER_DEFAULT_SCREEN_DPI, dpiY / USER_DEFAULT_SCREEN_DPI);
-            DpiScale newDpi;
+            var messageDpi = new DpiScale(dpiX / USER_DEFAULT_SCREEN_DPI, dpiY / USER_DEFAULT_SCREEN_DPI);
+            DpiScale storedDpi;
             // The stored scale is the source and the message's scale the target, which is then
             // stored; unknown hosts are skipped.
-            if (host != null && _hostsMap.TryGetValue(host, out newDpi))
+            if (host != null && _hostsMap.TryGetValue(host, out storedDpi))
             {
-                UpdateHostScaleTransform(host, newDpi, previousDpi);
-                _hostsMap[host] = previousDpi;
+                UpdateHostScaleTransform(host, storedDpi, messageDpi);
+                _hostsMap[host] = messageDpi;
             }
         }
 
@@ -260,7 +260,7 @@ namespace UILib.Common
             IntPtr hMonitor = MonitorFromWindow(hwnd, MONITOR_DEFAULT_TO_NEAREST);
 
             // On failure both axes fall back to 96 DPI, scale 1.0.
-            if (GetDpiForMonitor(hMonitor, monitorType, ref dpiX, ref dpiY) != 0)
+            if (GetDpiForMonitor(hMonitor, monitorType, ref dpiX, ref dpiY) != SUCCSESSFUL_RESULT)
             {
                 dpiX = dpiY = USER_DEFAULT_SCREEN_DPI;
             }
@@ -272,11 +272,11 @@ namespace UILib.Common
         {
             // The visual must sit in an HwndSource. Result is monitor scale over WPF's: monitor
             // 1.5 with WPF at 1.0 gives 1.5.
-            DpiScale dpiMontitor = GetDPIForWindow(((HwndSource)PresentationSource.FromVisual(visual)).Handle);
+            DpiScale monitorDpi = GetDPIForWindow(((HwndSource)PresentationSource.FromVisual(visual)).Handle);
             DpiScale currentDPI = VisualTreeHelper.GetDpi(visual);
 
-            return new DpiScale(dpiMontitor.DpiScaleX / currentDPI.DpiScaleX,
-                                dpiMontitor.DpiScaleY / currentDPI.DpiScaleY);
+            return new DpiScale(monitorDpi.DpiScaleX / currentDPI.DpiScaleX,
+                                monitorDpi.DpiScaleY / currentDPI.DpiScaleY);
         }
     }
 }

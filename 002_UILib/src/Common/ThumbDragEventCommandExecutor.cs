@@ -15,15 +15,15 @@ namespace UILib.Common
         public static void CommandPropertyChangedCallback(DependencyObject depObj, DependencyPropertyChangedEventArgs args)
         {
             // The target must be a FrameworkElement.
-            var actionSet = depObj as FrameworkElement;
+            var element = depObj as FrameworkElement;
             // Added without handledEventsToo, so drag events already marked handled below never
             // reach the command. Each is removed first, so a command set again runs once a drag.
-            actionSet.RemoveHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
-            actionSet.RemoveHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
-            actionSet.AddHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
-            actionSet.AddHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
-            actionSet.Unloaded -= OnUnloaded;
-            actionSet.Unloaded += OnUnloaded;
+            element.RemoveHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
+            element.RemoveHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
+            element.AddHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
+            element.AddHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
+            element.Unloaded -= OnUnloaded;
+            element.Unloaded += OnUnloaded;
         }
 
 
@@ -39,10 +39,10 @@ namespace UILib.Common
         }
         private static void OnUnloaded(object sender, RoutedEventArgs e)
         {
-            var actionSet = sender as FrameworkElement;
-            actionSet.RemoveHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
-            actionSet.RemoveHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
-            actionSet.Loaded += OnLoaded;
+            var element = sender as FrameworkElement;
+            element.RemoveHandler(Thumb.DragStartedEvent, new RoutedEventHandler(OnRoutedEvent));
+            element.RemoveHandler(Thumb.DragCompletedEvent, new RoutedEventHandler(OnRoutedEvent));
+            element.Loaded += OnLoaded;
         }
 
         /// <summary>
@@ -56,10 +56,10 @@ namespace UILib.Common
 
         private static void OnRoutedEvent(object sender, RoutedEventArgs e)
         {
-            var actionSet = (UIElement)sender;
-            if (actionSet != null)
+            var element = (UIElement)sender;
+            if (element != null)
             {
-                var command = actionSet.GetValue(CommandProperty) as System.Windows.Input.ICommand;
+                var command = element.GetValue(CommandProperty) as System.Windows.Input.ICommand;
                 if (command != null)
                 {
                     // The parameter is a bool, so the command must accept one; CanExecute is not

@@ -45,10 +45,10 @@ namespace UILib.Common
             for (int i = 0; i < childCount; i++)
             {
                 DependencyObject child = VisualTreeHelper.GetChild(root, i);
-                T resultBin = child as T;
-                if (resultBin != null)
+                T match = child as T;
+                if (match != null)
                 {
-                    return resultBin;
+                    return match;
                 }
 
                 T resultSub = FindVisualChild<T>(child);

@@ -19,8 +19,7 @@ namespace UILib.Common
         {
             object value = this[key];
             // A missing key gives default(T); a value of another type throws InvalidCastException.
-            T result = value != null ? (T)value : default(T);
-            return result;
+            return value != null ? (T)value : default(T);
         }
 
 
