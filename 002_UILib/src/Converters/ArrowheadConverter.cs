@@ -93,20 +93,20 @@ namespace UILib.Converters
             // direction for HeadType lists.
             int newPosition = (int)e.NewValue;
             ItemsControl itemsControl = d as ItemsControl;
-            System.Collections.IEnumerable uiElements = itemsControl?.ItemsSource;
-            if (uiElements == null) return;
+            System.Collections.IEnumerable items = itemsControl?.ItemsSource;
+            if (items == null) return;
 
             int index = 0;
             // Geometries always come from the shared Resources.ArrowheadConverter instance, never
             // from an instance attached to the control.
-            ArrowheadConverter convert = Resources.ArrowheadConverter;
-            foreach (object value in uiElements)
+            ArrowheadConverter converter = Resources.ArrowheadConverter;
+            foreach (object item in items)
             {
                 // Items that are not ContentWithPath are skipped but still counted, so positions
                 // stay aligned with the list.
-                Common.ContentWithPath uiElement = value as Common.ContentWithPath;
+                Common.ContentWithPath content = item as Common.ContentWithPath;
 
-                if (uiElement != null)
+                if (content != null)
                 {
                     switch (GetContentType(itemsControl))
                     {
@@ -121,13 +121,13 @@ namespace UILib.Converters
                                     switch (index)
                                     {
                                         case 0:
-                                            uiElement.Data = convert.CapRight;
+                                            content.Data = converter.CapRight;
                                             break;
                                         case 1:
-                                            uiElement.Data = convert.CapLeft;
+                                            content.Data = converter.CapLeft;
                                             break;
                                         case 2:
-                                            uiElement.Data = convert.CapBoth;
+                                            content.Data = converter.CapBoth;
                                             break;
                                     }
                                     break;
@@ -135,13 +135,13 @@ namespace UILib.Converters
                                     switch (index)
                                     {
                                         case 0:
-                                            uiElement.Data = convert.UpRight;
+                                            content.Data = converter.UpRight;
                                             break;
                                         case 1:
-                                            uiElement.Data = convert.UpLeft;
+                                            content.Data = converter.UpLeft;
                                             break;
                                         case 2:
-                                            uiElement.Data = convert.UpBoth;
+                                            content.Data = converter.UpBoth;
                                             break;
                                     }
                                     break;
@@ -149,13 +149,13 @@ namespace UILib.Converters
                                     switch (index)
                                     {
                                         case 0:
-                                            uiElement.Data = convert.DownRight;
+                                            content.Data = converter.DownRight;
                                             break;
                                         case 1:
-                                            uiElement.Data = convert.DownLeft;
+                                            content.Data = converter.DownLeft;
                                             break;
                                         case 2:
-                                            uiElement.Data = convert.DownBoth;
+                                            content.Data = converter.DownBoth;
                                             break;
                                     }
                                     break;
@@ -164,13 +164,13 @@ namespace UILib.Converters
                                     switch (index)
                                     {
                                         case 0:
-                                            uiElement.Data = convert.ArrowRight;
+                                            content.Data = converter.ArrowRight;
                                             break;
                                         case 1:
-                                            uiElement.Data = convert.ArrowLeft;
+                                            content.Data = converter.ArrowLeft;
                                             break;
                                         case 2:
-                                            uiElement.Data = convert.ArrowBoth;
+                                            content.Data = converter.ArrowBoth;
                                             break;
                                     }
                                     break;
@@ -188,16 +188,16 @@ namespace UILib.Converters
                                     switch (index)
                                     {
                                         case 1:
-                                            uiElement.Data = convert.ArrowRight;
+                                            content.Data = converter.ArrowRight;
                                             break;
                                         case 2:
-                                            uiElement.Data = convert.CapRight;
+                                            content.Data = converter.CapRight;
                                             break;
                                         case 3:
-                                            uiElement.Data = convert.UpRight;
+                                            content.Data = converter.UpRight;
                                             break;
                                         case 4:
-                                            uiElement.Data = convert.DownRight;
+                                            content.Data = converter.DownRight;
                                             break;
                                     }
                                     break;
@@ -205,16 +205,16 @@ namespace UILib.Converters
                                     switch (index)
                                     {
                                         case 1:
-                                            uiElement.Data = convert.ArrowLeft;
+                                            content.Data = converter.ArrowLeft;
                                             break;
                                         case 2:
-                                            uiElement.Data = convert.CapLeft;
+                                            content.Data = converter.CapLeft;
                                             break;
                                         case 3:
-                                            uiElement.Data = convert.UpLeft;
+                                            content.Data = converter.UpLeft;
                                             break;
                                         case 4:
-                                            uiElement.Data = convert.DownLeft;
+                                            content.Data = converter.DownLeft;
                                             break;
                                     }
                                     break;
@@ -222,16 +222,16 @@ namespace UILib.Converters
                                     switch (index)
                                     {
                                         case 1:
-                                            uiElement.Data = convert.ArrowBoth;
+                                            content.Data = converter.ArrowBoth;
                                             break;
                                         case 2:
-                                            uiElement.Data = convert.CapBoth;
+                                            content.Data = converter.CapBoth;
                                             break;
                                         case 3:
-                                            uiElement.Data = convert.UpBoth;
+                                            content.Data = converter.UpBoth;
                                             break;
                                         case 4:
-                                            uiElement.Data = convert.DownBoth;
+                                            content.Data = converter.DownBoth;
                                             break;
                                     }
                                     break;

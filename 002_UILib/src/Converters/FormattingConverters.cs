@@ -134,9 +134,7 @@ namespace UILib.Converters
             // A null value also gets the default family.
             if (family == null || _familiesToSkip.Contains(family)) return _defaultFamily;
 
-            System.Windows.Media.FontFamily f = new System.Windows.Media.FontFamily(family);
-
-            return f;
+            return new System.Windows.Media.FontFamily(family);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -41,14 +41,14 @@ namespace UILib.Converters.InTableTransform
 
         #endregion
 
-        public object Convert(object[] value, Type targetType, object parameter, CultureInfo culture)
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
             // Both the title and the viewer slot must be present. With fewer than two values the
             // result is null.
-            if (value.Length > 1)
+            if (values.Length > 1)
             {
-                System.Windows.Documents.Paragraph para = value[0] as Paragraph;
-                FlowDocumentScrollViewer dataSheet =  value[1] as FlowDocumentScrollViewer;
+                System.Windows.Documents.Paragraph para = values[0] as Paragraph;
+                FlowDocumentScrollViewer dataSheet =  values[1] as FlowDocumentScrollViewer;
                 if (para != null)
                 {
                     System.Windows.Documents.FlowDocument flowDoc = new FlowDocument();
@@ -69,8 +69,7 @@ namespace UILib.Converters.InTableTransform
                     para.Background = flowDoc.Background;
                     // With no viewer there is no lookup, so there is no button. The title is then
                     // shown alone.
-                    object bitImg =dataSheet?.FindResource("Info_bitmap");
-                    BitmapImage bitmap = bitImg as BitmapImage;
+                    BitmapImage bitmap = dataSheet?.FindResource("Info_bitmap") as BitmapImage;
                     if (bitmap != null)
                     {
                         Button btn = new Button()
