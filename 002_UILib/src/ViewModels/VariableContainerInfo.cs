@@ -87,14 +87,12 @@ namespace UILib.ViewModels {
         /// </summary>
         public void MakeAvailableVars() {
             _availableCVS = new() { Source = Parent.Datasets };
-            var view = _availableCVS.View;
-            view.Filter += FilterAvailableVariables;
+            _availableCVS.View.Filter += FilterAvailableVariables;
             AvailableVariables = _availableCVS.View;
 
             _popupFilterText = string.Empty;
             _availablePopupCVS = new() { Source = Parent.Datasets };
-            var vp = _availablePopupCVS.View;
-            vp.Filter += FilterAvailablePopupVariables;
+            _availablePopupCVS.View.Filter += FilterAvailablePopupVariables;
             AvailablePopupVariables = _availablePopupCVS.View;
             RefreshAvailables();
         }
@@ -176,17 +174,17 @@ namespace UILib.ViewModels {
         /// </summary>
         internal void AddReplaceItem(DatasetInfoEx newItem, int? insertIndex)
         {
-            int? newOrder = null;
+            int? evictedIndex = null;
             if (MaxItems is not null && SelectedVars.Count >= MaxItems.GetValueOrDefault() && MaxItems > 1)
             {
                 if (SelectedVar is not null) {
-                    newOrder = SelectedVariables.IndexOf(SelectedVar);
+                    evictedIndex = SelectedVariables.IndexOf(SelectedVar);
                     Remove(SelectedVar, true);
                 }
                 else {
                     var removeId = SelectedVars.ElementAt(0);
                     var removeItem = SelectedVariables.Where(ds => ds.ItemId == removeId).FirstOrDefault();
-                    newOrder = SelectedVariables.IndexOf(removeItem);
+                    evictedIndex = SelectedVariables.IndexOf(removeItem);
                     Remove(removeItem, true);
                 }
             } else
@@ -197,7 +195,7 @@ namespace UILib.ViewModels {
                 while (SelectedVariables.Count > 0) {
                     Remove(SelectedVariables[SelectedVariables.Count - 1], true);
                 }
-                newOrder = 0;
+                evictedIndex = 0;
             }
 
             // After an eviction the count is below MaxItems, so this adds the item. A full list
@@ -206,8 +204,8 @@ namespace UILib.ViewModels {
             {
                 // The evicted slot wins over the caller's insertIndex, so a replace lands where
                 // the old item was.
-                if (newOrder.HasValue)
-                    SelectedVariables.Insert(newOrder.Value, newItem);
+                if (evictedIndex.HasValue)
+                    SelectedVariables.Insert(evictedIndex.Value, newItem);
                 else
                 if (insertIndex.HasValue)
                     SelectedVariables.Insert(insertIndex.GetValueOrDefault(), newItem);

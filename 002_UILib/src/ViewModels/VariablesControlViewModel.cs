@@ -60,18 +60,18 @@ namespace UILib.ViewModels
             _availableCVS.View.Filter += FilterAvailableVariables;
             AvailableVariables = _availableCVS.View;
 
-            HashSet<VariableTypeEnum> variableTypeEnums = variableContainers.SelectMany(c => c.AllowedVarTypes).ToHashSet();
+            HashSet<VariableTypeEnum> allowedVarTypes = variableContainers.SelectMany(c => c.AllowedVarTypes).ToHashSet();
             HashSet<VariableTypeEnum> datasetVarTypes = datasets.Select(ds => ds.VariableType).ToHashSet();
 
             var vtypes = new List<FilterVarTypeInfo>();
             vtypes.Add(new FilterVarTypeInfo { Title = Localized.Get("String_All"), VariableType = VariableTypeSelecEnum.All, ImageVisibility = Visibility.Collapsed });
             // A type is offered only when some container allows it and the data actually contains
             // it, so the list never shows a type that would always filter to nothing.
-            if (variableTypeEnums.Contains(VariableTypeEnum.Continious) && datasetVarTypes.Contains(VariableTypeEnum.Continious))
+            if (allowedVarTypes.Contains(VariableTypeEnum.Continious) && datasetVarTypes.Contains(VariableTypeEnum.Continious))
                 vtypes.Add(new FilterVarTypeInfo { Title = Localized.Get("String_Continious"), VariableType = VariableTypeSelecEnum.Continious, ImageVisibility = Visibility.Visible, ImageId = 15128 });
-            if (variableTypeEnums.Contains(VariableTypeEnum.Categorical) && datasetVarTypes.Contains(VariableTypeEnum.Categorical))
+            if (allowedVarTypes.Contains(VariableTypeEnum.Categorical) && datasetVarTypes.Contains(VariableTypeEnum.Categorical))
                 vtypes.Add(new FilterVarTypeInfo { Title = Localized.Get("String_Categorical"), VariableType = VariableTypeSelecEnum.Categorical, ImageVisibility = Visibility.Visible, ImageId = 15124 });
-            if (variableTypeEnums.Contains(VariableTypeEnum.Label) && datasetVarTypes.Contains(VariableTypeEnum.Label))
+            if (allowedVarTypes.Contains(VariableTypeEnum.Label) && datasetVarTypes.Contains(VariableTypeEnum.Label))
                 vtypes.Add(new FilterVarTypeInfo { Title = Localized.Get("String_Label"), VariableType = VariableTypeSelecEnum.Label, ImageVisibility = Visibility.Visible, ImageId = 15132 });
             _filterVarTypes = vtypes.ToArray();
             _filterVariableType = VariableTypeSelecEnum.All;
