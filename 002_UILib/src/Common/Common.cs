@@ -25,7 +25,7 @@ namespace UILib.Common
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected void SignalPopertyChanged(string propName)
+        protected void SignalPropertyChanged(string propName)
         {
             // An empty name means the index was not mapped, and then no event is raised.
             if (propName.Length != 0) PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propName));
@@ -58,7 +58,7 @@ namespace UILib.Common
         public virtual void onSourcePropertyChanged(int propertyIndex)
         {
             string prop = findPropertyName(propertyIndex);
-            SignalPopertyChanged(prop);
+            SignalPropertyChanged(prop);
         }
 
         protected virtual bool GetPropertyByName(string name, Type type, out object result)

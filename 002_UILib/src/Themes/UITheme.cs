@@ -45,7 +45,7 @@ namespace UILib.Themes
         public static void SetStyle(DependencyObject d, Style value) => d.SetValue(StyleProperty, value);
 
         // Resource keys of the data sheet panel, in Resources.xaml.
-        public const string dataSheetInpsectorPanelStyleKey = "ControlThemeDefault";
+        public const string dataSheetInspectorPanelStyleKey = "ControlThemeDefault";
         public const string dataSheetHeaderTextStyleKey = "TextBlockHeaderThemedStyle";
         public const string dataSheetHeaderTextboxStyleKey = "ControlInteractiveThemedStyle";
         public const string dataSheetVariableDescriptionStyleKey = "ControlThemeTransparentSelectable";

@@ -99,7 +99,7 @@ namespace UILib.ViewModels {
 
         
 
-        private bool FilterSeletectedVariables(object obj)
+        private bool FilterSelectedVariables(object obj)
         {
             var ds = obj as DatasetInfoEx;
             if (ds == null) return false;
@@ -148,7 +148,7 @@ namespace UILib.ViewModels {
 
             if (isCurrentVar) SelectedVar = SelectedVariables.Count > 0 ? SelectedVariables[0] : null;
             if (addToAvailable)
-                Parent.AddtoAvailable(toRemoveDS);
+                Parent.AddToAvailable(toRemoveDS);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace UILib.ViewModels {
 
                 SelectedVars.Add(newItem.ItemId);
                 SelectedVar = newItem;
-                Parent.AvaibleDatasets.Remove(newItem);
+                Parent.AvailableDatasets.Remove(newItem);
             }
             Parent.RefreshAvailables();
         }

@@ -33,7 +33,7 @@ namespace UILib.ViewModels
         public VariablesControlViewModel(DatasetInfoEx[] datasets, VariableContainerInfo[] variableContainers)
         {
             _datasets = datasets;
-            // Maps each ItemId to its position in the constructor's array so AddtoAvailable can
+            // Maps each ItemId to its position in the constructor's array so AddToAvailable can
             // put returned variables back in their original order. ToDictionary throws if two
             // datasets share an ItemId.
             _datasetsOrder = datasets.Select((item, index) => new { ItemId = item.ItemId, index }).ToDictionary(x => x.ItemId, x => x.index);
@@ -95,7 +95,7 @@ namespace UILib.ViewModels
                 dsi.VariableType != VarTypeFromSelVarType(_filterVariableType))
                 return false;
 
-            // Even if an item is still in AvaibleDatasets, it is hidden while any container has it
+            // Even if an item is still in AvailableDatasets, it is hidden while any container has it
             // selected.
             foreach (var varCont in VariableContainers)
             {
@@ -180,23 +180,23 @@ namespace UILib.ViewModels
         /// and 4, an item at position 2 goes to index 1. The lookup throws KeyNotFoundException if
         /// the ItemId was not in the constructor's datasets.
         /// </summary>
-        internal void AddtoAvailable(DatasetInfoEx toInsertDS)
+        internal void AddToAvailable(DatasetInfoEx toInsertDS)
         {
             int order = _datasetsOrder[toInsertDS.ItemId];
             // If no later item is found, the item is appended at the end.
-            int indexToIns = AvaibleDatasets.Count;
-            for (int ix = 0; ix < AvaibleDatasets.Count; ix++)
+            int indexToIns = AvailableDatasets.Count;
+            for (int ix = 0; ix < AvailableDatasets.Count; ix++)
             {
-                if (_datasetsOrder[AvaibleDatasets[ix].ItemId] > order)
+                if (_datasetsOrder[AvailableDatasets[ix].ItemId] > order)
                 {
                     indexToIns = ix;
                     break;
                 }
             }
-            AvaibleDatasets.Insert(indexToIns, toInsertDS);
+            AvailableDatasets.Insert(indexToIns, toInsertDS);
             this.RefreshAvailables();
         }
 
-        public ObservableCollection<DatasetInfoEx> AvaibleDatasets => _avaibleDatasets;
+        public ObservableCollection<DatasetInfoEx> AvailableDatasets => _avaibleDatasets;
     }
 }
