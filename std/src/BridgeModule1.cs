@@ -353,7 +353,7 @@ internal unsafe partial class Module1
             // The handle is read as an HwndSource handle, and its RootVisual is expected to be
             // the VariableAssignmentControl. Any other root type throws InvalidCastException
             // here.
-            var variableAssignmentControl = (UILib.Controls.VariableAssignmentControl)GetHwndSourceFromHandle((InspectorHandle*)variablesControlHandle).RootVisual;
+            var variableAssignmentControl = (UILib.Controls.VariableAssignmentControl)ReadHwndSourceHandle((InspectorHandle*)variablesControlHandle).RootVisual;
             if (variableAssignmentControl != null)
             {
                 // The marker in Tag lets a later look at the control tell that it has already been
@@ -404,12 +404,6 @@ internal unsafe partial class Module1
         *(long*)self = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
         return self;
     }
-    [System.Security.SecuritySafeCritical]
-    internal static unsafe HwndSource GetHwndSourceFromHandle(InspectorHandle* self)
-    {
-        var g = GCHandle.FromIntPtr((IntPtr)(*(long*)self));
-        return (HwndSource)g.Target;
-    }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeHwndSourceHandle(InspectorHandle* self)
@@ -454,7 +448,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void BridgeClr_SetTextFormattingAllowed(void* inspector, [MarshalAs(UnmanagedType.U1)] bool isAllowed)
     {
-        var inspectorPanel = (UILib.Inspector.InspectorPanel)GetHwndSourceFromHandle((InspectorHandle*)inspector).RootVisual;
+        var inspectorPanel = (UILib.Inspector.InspectorPanel)ReadHwndSourceHandle((InspectorHandle*)inspector).RootVisual;
         if (inspectorPanel != null)
         {
             inspectorPanel.IsTextFormattingAllowed = isAllowed;
@@ -467,7 +461,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void BridgeClr_SetFocusedElement(void* inspector, sbyte* elementName)
     {
-        var inspectorPanel = (UILib.Inspector.InspectorPanel)GetHwndSourceFromHandle((InspectorHandle*)inspector).RootVisual;
+        var inspectorPanel = (UILib.Inspector.InspectorPanel)ReadHwndSourceHandle((InspectorHandle*)inspector).RootVisual;
         if (inspectorPanel != null && elementName != null)
         {
             string focusKey = new string(elementName);

@@ -97,8 +97,7 @@ internal sealed unsafe class IslandFitAfterLayout
     /// </summary>
     public void Apply()
     {
-        var bar = _bar;
-        NativeMethods.ApplyLevelOrderStepwiseIslandLayout((HWND__*)_island.ToPointer(), bar);
+        NativeMethods.ApplyLevelOrderStepwiseIslandLayout((HWND__*)_island.ToPointer(), _bar);
         GC.KeepAlive(this);
     }
 }
