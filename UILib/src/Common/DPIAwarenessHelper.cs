@@ -238,9 +238,8 @@ namespace UILib.Common
                 }
                 else
                 {
-                    if (host.LayoutTransform != null && host.LayoutTransform is ScaleTransform)
+                    if (host.LayoutTransform is ScaleTransform scaleTransform)
                     {
-                        var scaleTransform = (ScaleTransform)host.LayoutTransform;
                         scaleFactorX *= scaleTransform.ScaleX;
                         scaleFactorY *= scaleTransform.ScaleY;
                     }

@@ -28,8 +28,8 @@ namespace UILib.Dialogs
 
 		private void HelpButton_Click(object sender, RoutedEventArgs e)
 		{
-			if (this.DataContext is ICallHelp)
-				(this.DataContext as ICallHelp).CallHelp(0);
+			if (this.DataContext is ICallHelp help)
+				help.CallHelp(0);
 		}
 
 		/// <summary>

@@ -49,8 +49,8 @@ namespace UILib.Dialogs
 
         private void HelpButton_Click(object sender, RoutedEventArgs e)
         {
-            if (this.DataContext is IDialogViewModel)
-                (this.DataContext as IDialogViewModel).CallHelp(0);
+            if (this.DataContext is IDialogViewModel viewModel)
+                viewModel.CallHelp(0);
         }
 
         /// <summary>
