@@ -1,7 +1,5 @@
 using System.Runtime.InteropServices;
-using System.Runtime.Versioning;
 using System.Runtime.CompilerServices;
-using System.Diagnostics.SymbolStore;
 
 namespace Common
 {
